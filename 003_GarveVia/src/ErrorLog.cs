@@ -1,0 +1,85 @@
+/*
+ * Deletes any existing log at a given path and records that path, then appends timestamped lines
+ * to it: free-text messages, or an exception's source, method, message and stack trace. CreateFile
+ * must run first because both writers open the stored path, and write failures appear in a message
+ * box.
+ */
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace GarveVia
+{
+    class ErrorLog
+    {
+        string strPathName;
+
+        public void CreateFile(string strPath)
+        {
+            try
+            {
+                // The path is stored only if no file exists or the delete succeeds; otherwise the
+                // exception is swallowed and the path is left unset.
+                if (File.Exists(strPath))
+                {
+                    FileInfo objFile = new FileInfo(strPath);
+
+                    // The read-only flag is cleared first so the delete can proceed.
+                    if ((objFile.Attributes & FileAttributes.ReadOnly) > 0)
+                    {
+                        objFile.Attributes = objFile.Attributes & ~FileAttributes.ReadOnly;
+                    }
+
+                    objFile.Delete();
+                }
+
+                strPathName = strPath;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void WriteErrorLog(Exception objException)
+        {
+            try
+            {
+                StreamWriter objWriter = new StreamWriter(strPathName, true);
+
+                if (objWriter != null)
+                {
+                    // "hh" is a 12-hour clock with no AM/PM, so 14:05:09 is written as 02:05:09.
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Source  : " + objException.Source.ToString().Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Method  : " + objException.TargetSite.Name.ToString());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Log Message : " + objException.Message.ToString().Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Stack Trace : " + objException.StackTrace.ToString().Trim());
+                    objWriter.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show( ex.Message);
+            }
+        }
+
+        public void WriteLogMsg(string msg)
+        {
+            try
+            {
+                // The file is opened in append mode and closed after each line, so every message
+                // is written out before the call returns.
+                StreamWriter objWriter = new StreamWriter(strPathName, true);
+
+                if (objWriter != null)
+                {
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  " + msg.Trim());
+                    objWriter.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show( ex.Message);
+            }
+        }
+    }
+}
