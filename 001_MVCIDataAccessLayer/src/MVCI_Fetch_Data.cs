@@ -59,10 +59,10 @@ namespace MVCI_Data_Access_Layer
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(strURL);
             req.ContentType = ConfigurationSettings.AppSettings["HttpContentType"].ToString();
             req.Proxy = null;
+            req.Accept = "text/plain";
             HttpWebResponse res = (HttpWebResponse)req.GetResponse();
             if (res != null && res.ToString().Trim().Length != 0)
             {
-                req.Accept = "text/plain";
                 StreamReader objStreamRdr = new StreamReader(res.GetResponseStream());
                 str = objStreamRdr.ReadToEnd();
                 //Removing additional characters from the response

@@ -1,0 +1,39 @@
+/*
+ * Stand-in for the VCI driver's installer, which can't run here. It prepares an install folder:
+ * it points the registry value that every program reads to find its install folder
+ * (HKLM\SOFTWARE\PassThruSupport.04.04\MidRangeVCI-AftermarketJ2534 -> FunctionLibrary, a path
+ * ending in PelnoRio0201.dll) into the folder, and writes there the settings files the programs
+ * read, in the format they read and write themselves. Every VCI address points at loopback.
+ * Usage: mono Install.exe <folder> [GLOBAL|CANADA]
+ */
+using System;
+using System.IO;
+using Microsoft.Win32;
+
+public static class Install
+{
+    public const string strRegpath = @"SOFTWARE\PassThruSupport.04.04\MidRangeVCI-AftermarketJ2534";
+
+    public static int Main(string[] args)
+    {
+        if (args.Length < 1)
+        {
+            Console.Error.WriteLine("usage: Install.exe <folder> [GLOBAL|CANADA]");
+            return 2;
+        }
+        string strFolder = Path.GetFullPath(args[0]).TrimEnd('/') + "/";
+        string strDestination = args.Length > 1 ? args[1].ToUpper() : "GLOBAL";
+        Directory.CreateDirectory(strFolder);
+
+        using (RegistryKey rk = Registry.LocalMachine.CreateSubKey(strRegpath))
+        {
+            rk.SetValue("FunctionLibrary", strFolder + "PelnoRio0201.dll");
+        }
+        File.WriteAllLines(strFolder + "ZenmevexAmvci.inf", new string[] { "DebugEnable=0", "Address_USB=127.0.0.1:7070",
+            "Address_Wireless=0.0.0.0:7070", "Address_Wireless_VCI_AP=0.0.0.0:7070", "Address_Ethernet=127.0.0.1:7070",
+            "Default_VCI_Wireless=No", "Previous_VCI_Wireless=No" });
+        File.WriteAllLines(strFolder + "Destinfo.ini", new string[] { "[SETUP]", "Destination=" + strDestination });
+        Console.WriteLine("Install folder ready: " + strFolder);
+        return 0;
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using Microsoft.Win32;
+using Xunit;
+
+// Static state and the registry are shared by the programs under test: run one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// An install folder prepared by the install stand-in; the registry value it replaced comes back
+/// on Dispose.
+/// </summary>
+public sealed class InstallFolder : IDisposable
+{
+    public readonly string Folder;
+    private readonly object oldValue;
+
+    public InstallFolder(string destination = "GLOBAL")
+    {
+        using (RegistryKey rk = Registry.LocalMachine.CreateSubKey(Install.strRegpath))
+            oldValue = rk.GetValue("FunctionLibrary");
+        Folder = Path.Combine(Path.GetTempPath(), "vci-" + Guid.NewGuid().ToString("N")) + "/";
+        Install.Main(new[] { Folder, destination });
+    }
+
+    public void Dispose()
+    {
+        using (RegistryKey rk = Registry.LocalMachine.CreateSubKey(Install.strRegpath))
+        {
+            if (oldValue != null) rk.SetValue("FunctionLibrary", oldValue);
+            else rk.DeleteValue("FunctionLibrary", false);
+        }
+        try { Directory.Delete(Folder, true); } catch (IOException) { }
+    }
+}
