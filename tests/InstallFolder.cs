@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Microsoft.Win32;
+using Mono.Data.Sqlite;
 using Xunit;
 
 // Static state and the registry are shared by the programs under test: run one test at a time.
@@ -21,6 +22,17 @@ public sealed class InstallFolder : IDisposable
             oldValue = rk.GetValue("FunctionLibrary");
         Folder = Path.Combine(Path.GetTempPath(), "vci-" + Guid.NewGuid().ToString("N")) + "/";
         Install.Main(new[] { Folder, destination });
+    }
+
+    /// <summary>Runs SQL on one of the folder's message databases.</summary>
+    public void Sql(string database, string sql)
+    {
+        using (SqliteConnection conn = new SqliteConnection("Data Source=" + Folder + database))
+        {
+            conn.Open();
+            using (SqliteCommand cmd = new SqliteCommand(sql, conn))
+                cmd.ExecuteNonQuery();
+        }
     }
 
     public void Dispose()

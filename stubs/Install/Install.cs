@@ -4,11 +4,13 @@
  * (HKLM\SOFTWARE\PassThruSupport.04.04\MidRangeVCI-AftermarketJ2534 -> FunctionLibrary, a path
  * ending in PelnoRio0201.dll) into the folder, and writes there the settings files the programs
  * read, in the format they read and write themselves. Every VCI address points at loopback.
+ * The message databases are made from the SQL text shipped with their programs.
  * Usage: mono Install.exe <folder> [GLOBAL|CANADA]
  */
 using System;
 using System.IO;
 using Microsoft.Win32;
+using Mono.Data.Sqlite;
 
 public static class Install
 {
@@ -33,7 +35,24 @@ public static class Install
             "Address_Wireless=0.0.0.0:7070", "Address_Wireless_VCI_AP=0.0.0.0:7070", "Address_Ethernet=127.0.0.1:7070",
             "Default_VCI_Wireless=No", "Previous_VCI_Wireless=No" });
         File.WriteAllLines(strFolder + "Destinfo.ini", new string[] { "[SETUP]", "Destination=" + strDestination });
+        CreateDatabase(strFolder + "RaldeNor_MessageDB.mdb", "RaldeNor_MessageDB.sql");
+        CreateDatabase(strFolder + "PelnoRioFirmwareUpdate_MessageDB.mdb", "PelnoRioFirmwareUpdate_MessageDB.sql");
         Console.WriteLine("Install folder ready: " + strFolder);
         return 0;
+    }
+
+    /// <summary>
+    /// Makes a SQLite database file from a SQL script that lies beside this program.
+    /// </summary>
+    public static void CreateDatabase(string strFile, string strScript)
+    {
+        string strSql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strScript));
+        File.Delete(strFile);
+        using (SqliteConnection conn = new SqliteConnection("Data Source=" + strFile))
+        {
+            conn.Open();
+            using (SqliteCommand cmd = new SqliteCommand(strSql, conn))
+                cmd.ExecuteNonQuery();
+        }
     }
 }
