@@ -176,7 +176,7 @@ public class LogicLayerTests
             File.Delete(install.Folder + "Destinfo.ini");
             Assert.Equal("GLOBAL", PelnoRio_Common.ReadDestination(null));
 
-            install.Sql("RaldeNor_MessageDB.mdb", "UPDATE APP_MESSAGE_DETAILS SET German = 'Das Kennwort ist ungültig.' WHERE MessageID = 'ErrorMsg_InvalidPwd'");
+            install.Sql("RaldeNor_MessageDB.mdb", "UPDATE APP_MESSAGE_DETAILS SET German = 'Das Kennwort ist falsch.' WHERE MessageID = 'ErrorMsg_InvalidPwd'");
             try
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
@@ -198,12 +198,12 @@ public class LogicLayerTests
             PelnoRio_Data_Process.LanguageID = "German";
             List<Control> controls = new List<Control> { new Label { Name = "ErrorMsg_InvalidPwd" }, new Label { Name = "btnOk" }, new Label { Name = "lblNone", Text = "kept" } };
             PelnoRio_Data_Process.Getstrings(ref controls);
-            Assert.Equal(new[] { "Das Kennwort ist ungültig.", "OK", "kept" }, controls.ConvertAll(c => c.Text).ToArray());
+            Assert.Equal(new[] { "Das Kennwort ist falsch.", "OK", "kept" }, controls.ConvertAll(c => c.Text).ToArray());
             Assert.Equal(string.Empty, PelnoRio_Data_Process.GetIndividualString("lblNone"));
             Assert.Equal("ERR05", PelnoRio_Data_Process.GetErrorCode("frmError_FailedToReadProfile"));
 
             PelnoRio_Common.ErrorMsg("ErrorMsg_InvalidPwd", "The password is invalid.");
-            Assert.Equal("Das Kennwort ist ungültig.", MVCI_Error.ErrorMsg);
+            Assert.Equal("Das Kennwort ist falsch.", MVCI_Error.ErrorMsg);
             PelnoRio_Common.ErrorMsg("msgUnknown", "Default text");
             Assert.Equal("Default text", MVCI_Error.ErrorMsg);
 
