@@ -1,7 +1,7 @@
 /*
  * Stand-in for the VCI device, which can't be had here. Each device serves HTTP on port 80 at
  * its own loopback address and answers the CGI interface, cgi-bin/cgi_interface?REQ=<request>
- * with parameters P0, P1, … (GET or POST), with XML after the 24-character declaration line.
+ * with parameters P0, P1, ... (GET or POST), with XML after the 24-character declaration line.
  * It keeps state: what a SET writes the next GET returns, and a capture holds until the
  * capturing address releases it. Starting values come from a device file (devices.ini).
  * Usage: mono VciDevice.exe [device file]
