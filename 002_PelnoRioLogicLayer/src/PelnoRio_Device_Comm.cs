@@ -5,7 +5,7 @@ namespace PelnoRio_Logic_Layer
 {
     /// <summary>
     /// Sends requests to the VCI's CGI interface at PelnoRio_Data_Process.MVCIIP and reads the
-    /// replies. Parameters ride on the URL as P0, P1, … in order. A failure sets MVCI_Error's code
+    /// replies. Parameters ride on the URL as P0, P1, ... in order. A failure sets MVCI_Error's code
     /// and description, which every caller hands to frmError.
     /// </summary>
     public static class PelnoRio_Device_Comm
