@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using MVCI_Data_Access_Layer;
+using NativeWifi;
 using Constants = ConnectionManager.Constants;
 
 namespace PelnoRio_Logic_Layer
@@ -434,6 +435,87 @@ namespace PelnoRio_Logic_Layer
                     return false;
             }
             return true;
+        }
+        #endregion
+
+        #region The PC's Wi-Fi
+        /// <summary>
+        /// True when the PC has a wireless adapter.
+        /// </summary>
+        public static bool CheckWiFi()
+        {
+            try
+            {
+                WlanClient wlanClient = new WlanClient();
+                bool bHasAdapter = wlanClient.Interfaces.Length != 0;
+                wlanClient.Close();
+                return bHasAdapter;
+            }
+            catch (Exception e)
+            {
+                PelnoRio_ErrorLog.WriteErrorLog(e);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Reads the profile of the network the PC is connected to into PelnoRio_WiFiProfile: SSID,
+        /// authentication (Open, Shared, WPA-PSK, WPA2-PSK), encryption (Disabled, WEP64, WEP128,
+        /// TKIP, AES), key (empty when it can't be read) and BSS type (Infrastructure, Independent).
+        /// </summary>
+        public static bool ReadPCWiFi()
+        {
+            GetOSVersion();
+            try
+            {
+                WlanClient wlanClient = new WlanClient();
+                foreach (WlanClient.WlanInterface wlanInterface in wlanClient.Interfaces)
+                {
+                    foreach (Wlan.WlanAvailableNetwork network in wlanInterface.GetAvailableNetworkList(0))
+                    {
+                        if (network.flags.ToString() != Constants.ConnectedHasProfile)
+                            continue;
+                        XmlDocument doc = new XmlDocument();
+                        doc.LoadXml(wlanInterface.GetProfileXml(network.profileName));
+                        string strAuth = ProfileTag(doc, Constants.AuthenticationTag).ToLower();
+                        string strEncryption = ProfileTag(doc, Constants.EncryptionTag).ToLower();
+                        string strKey = ProfileTag(doc, Constants.KeyMaterialTag);
+                        PelnoRio_WiFiProfile.DefaultSSID = ((XmlElement)doc.GetElementsByTagName(Constants.SSIDTag)[0])[Constants.Name].InnerText;
+                        PelnoRio_WiFiProfile.DefaultNetwork = network.dot11BssType.ToString();
+                        PelnoRio_WiFiProfile.DefaultKey = strKey;
+                        if (strAuth == Constants.WpaPsk)
+                            PelnoRio_WiFiProfile.DefaultAuth = "WPA-PSK";
+                        else if (strAuth == Constants.Wpa2Psk)
+                            PelnoRio_WiFiProfile.DefaultAuth = "WPA2-PSK";
+                        else
+                            PelnoRio_WiFiProfile.DefaultAuth = strAuth == "shared" ? "Shared" : "Open";
+                        if (strEncryption == Constants.LowerCaseWep)
+                            PelnoRio_WiFiProfile.DefaultEnc = strKey.Length == Constants.Thirteen || strKey.Length == Constants.TwentySix ? Constants.Wep128 : Constants.Wep64;
+                        else if (strEncryption == Constants.LowerCaseNone)
+                            PelnoRio_WiFiProfile.DefaultEnc = Constants.Disabled;
+                        else
+                            PelnoRio_WiFiProfile.DefaultEnc = strEncryption.ToUpper();
+                        wlanClient.Close();
+                        return true;
+                    }
+                }
+                wlanClient.Close();
+                PelnoRio_ErrorLog.WriteLogMsg("The PC is connected to no wireless network with a profile");
+            }
+            catch (Exception e)
+            {
+                PelnoRio_ErrorLog.WriteErrorLog(e);
+            }
+            string strHeading = PelnoRio_Data_Process.GetIndividualString("lblErrorHeading");
+            MVCI_Error.Error = strHeading.Length != 0 ? strHeading : "Error Occurred";
+            PelnoRio_Device_Comm.SetError("frmError_FailedToReadPCWiFi", "ERR09", "The wireless settings of this PC could not be read. Check that the PC is connected to a wireless network.");
+            return false;
+        }
+
+        private static string ProfileTag(XmlDocument doc, string strTag)
+        {
+            XmlNodeList nodes = doc.GetElementsByTagName(strTag);
+            return nodes.Count != 0 ? nodes[0].InnerText : string.Empty;
         }
         #endregion
 

@@ -4,6 +4,7 @@ namespace RaldeNor
     using System.Windows.Forms;
     using PelnoRio_Logic_Layer;
     using Microsoft.Win32;
+    using PelnoRio_Activewindow = MVCIDashboard.Activewindow;
 
     /// <summary>
     /// Program Entry Point
