@@ -43,7 +43,16 @@ namespace RaldeNor
             this.ResumeLayout(false);
         }
 
+        /// <summary>
+        /// The write is posted to the message loop, so that it runs after the wizard has hidden
+        /// itself behind this form.
+        /// </summary>
         private void frmWizardConnectionWait_Shown(object sender, EventArgs e)
+        {
+            BeginInvoke(new MethodInvoker(WriteSettings));
+        }
+
+        private void WriteSettings()
         {
             Refresh();
             Cursor = Cursors.WaitCursor;

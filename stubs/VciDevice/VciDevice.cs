@@ -24,6 +24,7 @@ public class VciDevice
 
     public readonly string Address;
     public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
+    public readonly List<string> Requests = new List<string>();
     public string CapturedBy;
     private HttpListener listener;
 
@@ -148,6 +149,7 @@ public class VciDevice
                     reply = Status(false);
                     break;
             }
+            Requests.Add(request + " [" + string.Join(",", p.ToArray()) + "]");
             Console.WriteLine(Address + " " + request + " [" + string.Join(",", p.ToArray()) + "] from " + from + " -> " + reply);
             return "<response>" + reply + "</response>";
         }
