@@ -32,6 +32,8 @@ public static class Ui
                         Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                         form.DialogResult = Answer;
                     }
+                    else if (form.Name == "frmPassword" && form.Visible)
+                        form.Close();
                 }
             };
         }
@@ -66,6 +68,13 @@ public static class Ui
     public static void Click(Control root, string name)
     {
         Find<Button>(root, name).PerformClick();
+    }
+
+    /// <summary>Takes a form's FormClosing handler off, so that disposing it cannot end the test run.</summary>
+    public static void Defuse(Form form, string handler)
+    {
+        typeof(Form).GetEvent("FormClosing").RemoveEventHandler(form, Delegate.CreateDelegate(typeof(FormClosingEventHandler), form,
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)));
     }
 
     /// <summary>Closes every form the test left open.</summary>

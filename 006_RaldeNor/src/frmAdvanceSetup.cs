@@ -67,7 +67,7 @@ namespace RaldeNor
                         
                         if (PelnoRio_Common.CheckCompatibleVersion() == true)
                         {
-                            if (PelnoRio_Device_Comm.GetResponsefromMVCI("GET_DESTINATION",null) == false)
+                            if (PelnoRio_Device_Comm.GetResponsefromMVCI("GET_DESTINATION",null) == true)
                             {
                                 bReadingStatus = ReadingProfiles();
                                 if (bReadingStatus == true)
@@ -286,7 +286,7 @@ namespace RaldeNor
                     string result = mvci_common.Ping_usbip_ethernet();
                     if (result == "Success")
                     {
-                        if (PelnoRio_Device_Comm.GetResponsefromMVCI("SET_ADVANCE_WIFI_PROFILES_ID", PelnoRio_Data_Process.arrAdvanceParamList) == false)
+                        if (PelnoRio_Device_Comm.GetResponsefromMVCI("SET_ADVANCE_WIFI_PROFILES_ID", PelnoRio_Data_Process.arrAdvanceParamList) == true)
                         {
                             PelnoRio_Common.ErrorMsg("CommonConfiguredSuccessfully", "Configuration loaded successfully");
                             MessageBox.Show(MVCI_Error.ErrorMsg, MVCI_Error.ErrorMsgTiltle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -351,7 +351,7 @@ namespace RaldeNor
                         string result = mvci_common.Ping_usbip_ethernet();
                         if (result == "Success")
                         {
-                            if (PelnoRio_Device_Comm.GetResponsefromMVCI("SET_ADVANCE_WIFI_PROFILES_ID", PelnoRio_Data_Process.arrAdvanceParamList) == false)
+                            if (PelnoRio_Device_Comm.GetResponsefromMVCI("SET_ADVANCE_WIFI_PROFILES_ID", PelnoRio_Data_Process.arrAdvanceParamList) == true)
                             {
                                 PelnoRio_Common.ErrorMsg("CommonConfiguredSuccessfully", "Configuration loaded successfully");
                                 MessageBox.Show(MVCI_Error.ErrorMsg, MVCI_Error.ErrorMsgTiltle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

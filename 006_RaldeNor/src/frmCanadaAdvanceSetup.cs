@@ -97,6 +97,7 @@ namespace RaldeNor
 
                             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + PelnoRio_Data_Process.MVCIIP + "/cgi-bin/cgi_interface?REQ=GET_MVCI_INFO_ID");
                             request.Proxy = null;
+                            request.Accept = "text/html";
 
                             PelnoRio_Logic_Layer.PelnoRio_ErrorLog.WriteLogMsg("Sending Request: http://" + PelnoRio_Data_Process.MVCIIP + "/cgi-bin/cgi_interface?REQ=GET_MVCI_INFO_ID");
 
@@ -104,7 +105,6 @@ namespace RaldeNor
 
                             if (response != null)
                             {
-                                request.Accept = "text/html";
                                 StreamReader sr = new StreamReader(response.GetResponseStream());
                                 string strResponse = sr.ReadToEnd();
 
