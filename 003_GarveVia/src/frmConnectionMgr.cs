@@ -773,11 +773,10 @@ namespace GarveVia
                     listener.SendTo(msg, localEndPoint);
                     while (listener.Poll(iPollTimeOut, SelectMode.SelectRead)==true)
                     {
-                        listener.ReceiveFrom(DataInBytes, ref remoteendpoint);
-                        // The buffer after its third byte is decoded up to its full 1000 bytes, so
-                        // a short reply comes with trailing NUL characters. The log line strips
-                        // them, and Add2List reads only the first three comma-separated fields.
-                        strMVCIXML[iDeviceIndex] = System.Text.Encoding.ASCII.GetString(DataInBytes, 3, (DataInBytes.Length) - 3);
+                        int iReceived = listener.ReceiveFrom(DataInBytes, ref remoteendpoint);
+                        // Only the bytes of this reply after its third byte are decoded, so a
+                        // shorter reply never carries the tail of a longer earlier one.
+                        strMVCIXML[iDeviceIndex] = System.Text.Encoding.ASCII.GetString(DataInBytes, 3, iReceived - 3);
                         // Endpoint text has the form address:port, so the part before the colon is
                         // the device address.
                         strMVCIIP[iDeviceIndex] = remoteendpoint.ToString().Split(':')[0].ToString();
@@ -2570,11 +2569,11 @@ namespace GarveVia
                     // A null proxy sends the request straight to the device instead of through the
                     // system proxy.
                     request.Proxy = null;
+                    request.Accept = "text/plain";
                     HttpWebResponse webMVCIResponse = (HttpWebResponse)request.GetResponse();
                     logDetails.WriteLogMsg(webMVCIResponse.ToString());
                     if (webMVCIResponse != null)
                     {
-                        request.Accept = "text/plain";
                         StreamReader reader = new StreamReader(webMVCIResponse.GetResponseStream());
                         string responseString = reader.ReadToEnd();
                         logDetails.WriteLogMsg(responseString);
@@ -2636,10 +2635,10 @@ namespace GarveVia
                     // GetResponse throw, and the catch performs the forced reset.
                     request.Timeout = 15000; //Timeout value of 15 sec
                     request.Proxy = null;
+                    request.Accept = "text/plain";
                     HttpWebResponse webMVCIResponse = (HttpWebResponse)request.GetResponse();
                     if (webMVCIResponse != null && webMVCIResponse.ToString().Trim().Length != 0)
                     {
-                        request.Accept = "text/plain";
                         StreamReader reader = new StreamReader(webMVCIResponse.GetResponseStream());
                         string responseString = reader.ReadToEnd();
 
@@ -2939,7 +2938,7 @@ namespace GarveVia
                         // The prefix is removed only for display, after every comparison on this
                         // control is done; control2 is the same object as control.
                         String s = control.lblSerialNumber.Text.Replace("RENTADEX-", "");
-                        control2.lblSerialNumber.Text = s;
+                        control2.lblSerialNumber.Text = control2.serialNumber = s;
                         panel1.Controls.Add(control2);
                         bConnected = 1;
                         btnSelect.Text = lbDisconnect;
@@ -2965,7 +2964,7 @@ namespace GarveVia
                             }
                             control2 = control;
                             String s = control.lblSerialNumber.Text.Replace("RENTADEX-", "");
-                            control2.lblSerialNumber.Text = s;
+                            control2.lblSerialNumber.Text = control2.serialNumber = s;
                             panel1.Controls.Add(control2);
                             // panel1.Controls[bpriority] is the control just added, because the
                             // panel holds exactly bpriority controls before this add.
@@ -2991,7 +2990,7 @@ namespace GarveVia
                         }
                         control2 = control;
                         String s = control.lblSerialNumber.Text.Replace("RENTADEX-", "");
-                        control2.lblSerialNumber.Text = s;
+                        control2.lblSerialNumber.Text = control2.serialNumber = s;
                         panel1.Controls.Add(control2);
                         if (bConnected != 1)
                         {
@@ -3003,6 +3002,7 @@ namespace GarveVia
                             {
                                 SetSelectionStyle((MVCIControl)(object)panel1.Controls[bpriority]);
                                 bDefaultPriority = true;
+                                bOnlyDefault = false;
                             }
                         }
                         btnSelect.Text = lbSelect;
@@ -3034,7 +3034,7 @@ namespace GarveVia
                         }
                         control2 = control; 
                         String s = control.lblSerialNumber.Text.Replace("RENTADEX-", "");
-                        control2.lblSerialNumber.Text = s;
+                        control2.lblSerialNumber.Text = control2.serialNumber = s;
                         panel1.Controls.Add(control2);
                         // Counts unavailable controls. The count is compared with the panel's
                         // control count below and again in LoadMVCI's finally.

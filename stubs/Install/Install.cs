@@ -4,7 +4,8 @@
  * (HKLM\SOFTWARE\PassThruSupport.04.04\MidRangeVCI-AftermarketJ2534 -> FunctionLibrary, a path
  * ending in PelnoRio0201.dll) into the folder, and writes there the settings files the programs
  * read, in the format they read and write themselves. Every VCI address points at loopback.
- * The message databases are made from the SQL text shipped with their programs.
+ * The message databases are made from the SQL text shipped with their programs, and the built
+ * dashboard (bin/PelnoRioDashboard) is copied in, where the connection manager starts it.
  * Usage: mono Install.exe <folder> [GLOBAL|CANADA]
  */
 using System;
@@ -37,6 +38,12 @@ public static class Install
         File.WriteAllLines(strFolder + "Destinfo.ini", new string[] { "[SETUP]", "Destination=" + strDestination });
         CreateDatabase(strFolder + "RaldeNor_MessageDB.mdb", "RaldeNor_MessageDB.sql");
         CreateDatabase(strFolder + "PelnoRioFirmwareUpdate_MessageDB.mdb", "PelnoRioFirmwareUpdate_MessageDB.sql");
+        string strDashboard = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "PelnoRioDashboard");
+        if (Directory.Exists(strDashboard))
+        {
+            foreach (string strFile in Directory.GetFiles(strDashboard))
+                File.Copy(strFile, strFolder + Path.GetFileName(strFile), true);
+        }
         Console.WriteLine("Install folder ready: " + strFolder);
         return 0;
     }

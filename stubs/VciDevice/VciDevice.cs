@@ -4,13 +4,16 @@
  * with parameters P0, P1, ... (GET or POST), with XML after the 24-character declaration line.
  * It keeps state: what a SET writes the next GET returns, and a capture holds until the
  * capturing address releases it. Starting values come from a device file (devices.ini).
- * Usage: mono VciDevice.exe [device file]
+ * A device with an "available" value is a wireless VCI: it also answers the connection manager's
+ * discovery broadcast, UDP to 127.255.255.255:60000, from its own address.
+ * Usage: mono VciDevice.exe [device file]; then "stop <address>" or "start <address>" on stdin.
  */
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
@@ -27,6 +30,7 @@ public class VciDevice
     public readonly List<string> Requests = new List<string>();
     public string CapturedBy;
     private HttpListener listener;
+    private Socket discoveryReply;
 
     public VciDevice(string address)
     {
@@ -41,7 +45,57 @@ public class VciDevice
             device.Start();
             Console.WriteLine("VCI " + device.Value("serial_number") + " listening on " + device.Address + ":80");
         }
+        StartDiscovery(devices);
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            foreach (VciDevice device in devices)
+            {
+                if (line == "stop " + device.Address)
+                    device.Stop();
+                else if (line == "start " + device.Address)
+                    device.Start();
+            }
+        }
         Thread.Sleep(Timeout.Infinite);
+    }
+
+    /// <summary>
+    /// Answers each discovery probe with one reply per running wireless device: three bytes, then
+    /// "available,serial,colour". Closing the returned socket ends it.
+    /// </summary>
+    public static Socket StartDiscovery(List<VciDevice> devices)
+    {
+        Socket broadcast = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        broadcast.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+        broadcast.Bind(new IPEndPoint(IPAddress.Parse("127.255.255.255"), 60000));
+        Thread thread = new Thread(() =>
+        {
+            byte[] probe = new byte[100];
+            try
+            {
+                while (true)
+                {
+                    EndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                    broadcast.ReceiveFrom(probe, ref from);
+                    foreach (VciDevice device in devices.ToArray())
+                    {
+                        if (device.discoveryReply == null || !device.Values.ContainsKey("available"))
+                            continue;
+                        string reply = device.Value("available") + "," + device.Value("serial_number") + "," + device.Value("color").ToLower();
+                        device.discoveryReply.SendTo(Encoding.ASCII.GetBytes("\x02\x03\x00" + reply), from);
+                        Console.WriteLine(device.Address + " discovery from " + from + " -> " + reply);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                // closed
+            }
+        });
+        thread.IsBackground = true;
+        thread.Start();
+        return broadcast;
     }
 
     /// <summary>Devices of a device file: [address] sections of tag=value lines.</summary>
@@ -65,11 +119,15 @@ public class VciDevice
         listener.Prefixes.Add("http://" + Address + ":80/cgi-bin/");
         listener.Start();
         listener.BeginGetContext(OnRequest, listener);
+        discoveryReply = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        discoveryReply.Bind(new IPEndPoint(IPAddress.Parse(Address), 0));
     }
 
     public void Stop()
     {
         listener.Close();
+        discoveryReply.Close();
+        discoveryReply = null;
     }
 
     private void OnRequest(IAsyncResult result)
