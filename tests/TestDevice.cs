@@ -8,6 +8,7 @@ using System.IO;
 public sealed class TestDevice : IDisposable
 {
     public readonly List<VciDevice> Devices;
+    private readonly System.Net.Sockets.Socket discovery;
 
     public TestDevice(params string[] lines)
     {
@@ -17,6 +18,7 @@ public sealed class TestDevice : IDisposable
         File.Delete(file);
         foreach (VciDevice device in Devices)
             device.Start();
+        discovery = VciDevice.StartDiscovery(Devices);
     }
 
     public VciDevice this[int index]
@@ -26,8 +28,16 @@ public sealed class TestDevice : IDisposable
 
     public void Dispose()
     {
+        discovery.Close();
         foreach (VciDevice device in Devices)
             device.Stop();
+    }
+
+    /// <summary>Two wireless VCIs, available, at 127.0.0.2 and 127.0.0.3.</summary>
+    public static TestDevice Wireless()
+    {
+        return new TestDevice("[127.0.0.2]", "serial_number=RENTADEX-MR-VCI-000102", "available=1", "color=none",
+            "[127.0.0.3]", "serial_number=RENTADEX-MR-VCI-000103", "available=1", "color=red");
     }
 
     /// <summary>One device at 127.0.0.1, the install folder's USB address.</summary>
