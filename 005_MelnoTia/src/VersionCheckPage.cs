@@ -48,10 +48,10 @@ namespace MelnoTia
       private void PostFirmwareVersions()
       {
          string temp = "";
-         temp = gData.strSpxvciFwVer + ": ";
+         temp = gData.strSpxvciFwVer + " ";
          temp += Updater.infOrigVersion.strRegRentadex;
          temp += "\n";
-         temp += gData.strLatestAvaiFwVer + ": ";
+         temp += gData.strLatestAvaiFwVer + " ";
          temp += Updater.FirmwareHeder.ver_spxsw;
          CurrentVerLbl.Text = temp;
       }

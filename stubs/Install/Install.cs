@@ -6,10 +6,14 @@
  * read, in the format they read and write themselves. Every VCI address points at loopback.
  * The message databases are made from the SQL text shipped with their programs, and the built
  * dashboard (bin/PelnoRioDashboard) is copied in, where the connection manager starts it.
+ * Firmware/ gets a test firmware image of version 2.1.0 and its MARKER file. An image is one
+ * header line, "PELNORIO-FW <version> <SHA-256 of the contents, hexadecimal>", then its contents.
  * Usage: mono Install.exe <folder> [GLOBAL|CANADA]
  */
 using System;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
 
@@ -38,6 +42,9 @@ public static class Install
         File.WriteAllLines(strFolder + "Destinfo.ini", new string[] { "[SETUP]", "Destination=" + strDestination });
         CreateDatabase(strFolder + "RaldeNor_MessageDB.mdb", "RaldeNor_MessageDB.sql");
         CreateDatabase(strFolder + "PelnoRioFirmwareUpdate_MessageDB.mdb", "PelnoRioFirmwareUpdate_MessageDB.sql");
+        Directory.CreateDirectory(strFolder + "Firmware");
+        File.WriteAllBytes(strFolder + "Firmware/PelnoRioFirmware.img", FirmwareImage("2.1.0", Encoding.ASCII.GetBytes("VCI test firmware 2.1.0\n")));
+        File.WriteAllText(strFolder + "Firmware/MARKER", "PelnoRioFirmware.img\n");
         string strDashboard = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "PelnoRioDashboard");
         if (Directory.Exists(strDashboard))
         {
@@ -60,6 +67,21 @@ public static class Install
             conn.Open();
             using (SqliteCommand cmd = new SqliteCommand(strSql, conn))
                 cmd.ExecuteNonQuery();
+        }
+    }
+
+    /// <summary>
+    /// A firmware image: the header line, then the contents.
+    /// </summary>
+    public static byte[] FirmwareImage(string strVersion, byte[] contents)
+    {
+        using (SHA256 sha = SHA256.Create())
+        {
+            byte[] header = Encoding.ASCII.GetBytes("PELNORIO-FW " + strVersion + " " + BitConverter.ToString(sha.ComputeHash(contents)).Replace("-", "") + "\n");
+            byte[] image = new byte[header.Length + contents.Length];
+            header.CopyTo(image, 0);
+            contents.CopyTo(image, header.Length);
+            return image;
         }
     }
 }
