@@ -9,23 +9,18 @@ using Xunit;
 
 public class LogicLayerTests
 {
-    /// <summary>The controls of the wizard's infrastructure page that GetProfileDetails reads.</summary>
-    private static UserControl InfraPage(string ssid, string encryption, string key, string ip = null)
+    /// <summary>The wizard's infrastructure page with custom settings entered.</summary>
+    private static Control InfraPage(string ssid, string encryption, string key, string ip = null)
     {
-        UserControl page = new UserControl { Name = "ucWizardInfrastructureMode" };
-        GroupBox grp = new GroupBox { Name = "grpNewSettings" };
-        grp.Controls.Add(new TextBox { Name = "txtNetworkName_WizardInfra", Text = ssid });
-        grp.Controls.Add(new ComboBox { Name = "cmbExistingProfiles_WizardInfra" });
-        grp.Controls.Add(new ComboBox { Name = "cmbNetworkAuthentication_WizardInfra", Text = "WPA2-PSK" });
-        grp.Controls.Add(new TextBox { Name = "txtNetworkKey_WizardInfra", Text = key });
-        grp.Controls.Add(new ComboBox { Name = "cmbDataEncryption_WizardInfra", Text = encryption });
-        grp.Controls.Add(new RadioButton { Name = "rboAutoIP_WizardInfra", Checked = ip == null });
-        grp.Controls.Add(new RadioButton { Name = "rboCustomIP_WizardInfra", Checked = ip != null });
-        GroupBox grpCustomIP = new GroupBox { Name = "grpCustomIP" };
-        grpCustomIP.Controls.Add(new TextBox { Name = "txtIPAddress_WizardInfra", Text = ip ?? "" });
-        grpCustomIP.Controls.Add(new TextBox { Name = "txtSubnetMask_WizardInfra", Text = "255.255.255.0" });
-        grp.Controls.Add(grpCustomIP);
-        page.Controls.Add(grp);
+        RaldeNor.ucWizardInfrastructureMode page = new RaldeNor.ucWizardInfrastructureMode();
+        Ui.Find<RadioButton>(page, "rboCustomProfile_WizardInfra").Checked = true;
+        Ui.Find<TextBox>(page, "txtNetworkName_WizardInfra").Text = ssid;
+        Ui.Find<ComboBox>(page, "cmbNetworkAuthentication_WizardInfra").SelectedItem = encryption == "TKIP" ? "WPA-PSK" : encryption == "AES" ? "WPA2-PSK" : "Open";
+        Ui.Find<ComboBox>(page, "cmbDataEncryption_WizardInfra").SelectedItem = encryption;
+        Ui.Find<TextBox>(page, "txtNetworkKey_WizardInfra").Text = key;
+        Ui.Find<RadioButton>(page, ip == null ? "rboAutoIP_WizardInfra" : "rboCustomIP_WizardInfra").Checked = true;
+        Ui.Find<TextBox>(page, "txtIPAddress_WizardInfra").Text = ip ?? "";
+        Ui.Find<TextBox>(page, "txtSubnetMask_WizardInfra").Text = "255.255.255.0";
         return page;
     }
 
@@ -143,7 +138,9 @@ public class LogicLayerTests
             Assert.True(PelnoRio_Common.GetProfileDetails(InfraPage("Net", "WEP64", "0a1B2c3D4e")));
             Assert.Equal("YES", PelnoRio_Data_Process.IsIPAutoConfigured);
             Assert.Equal("NetworkName", PelnoRio_Data_Process.arrProfiles[0, 0]);
+            Assert.Equal("Net", PelnoRio_Data_Process.arrProfiles[0, 1]);
             Assert.Equal("DataEncryption", PelnoRio_Data_Process.arrProfiles[4, 0]);
+            Assert.Equal("WEP64", PelnoRio_Data_Process.arrProfiles[4, 1]);
             Assert.Null(PelnoRio_Data_Process.arrProfiles[5, 0]);
 
             Assert.False(PelnoRio_Common.GetProfileDetails(InfraPage("Net", "WEP128", "short")));
