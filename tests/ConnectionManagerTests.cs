@@ -60,7 +60,7 @@ public class ConnectionManagerTests : IDisposable
     [Fact]
     public void First_discovery_lists_each_VCI_and_without_any_shows_no_device()
     {
-        File.WriteAllText(install.Folder + "ZenmevexAmvci.inf", File.ReadAllText(install.Folder + "ZenmevexAmvci.inf").Replace("Address_Wireless_VCI_AP=0.0.0.0", "Address_Wireless_VCI_AP=127.0.0.3"));
+        install.ReplaceInInf("Address_Wireless_VCI_AP=0.0.0.0", "Address_Wireless_VCI_AP=127.0.0.3");
         using (TestDevice devices = TestDevice.Wireless())
         {
             devices[0].Values["available"] = "0";
@@ -103,7 +103,7 @@ public class ConnectionManagerTests : IDisposable
     {
         using (TestDevice.Wireless())
         {
-            File.WriteAllText(install.Folder + "ZenmevexAmvci.inf", File.ReadAllText(install.Folder + "ZenmevexAmvci.inf").Replace("Default_VCI_Wireless=No", "Default_VCI_Wireless=RENTADEX-MR-VCI-000103"));
+            install.ReplaceInInf("Default_VCI_Wireless=No", "Default_VCI_Wireless=RENTADEX-MR-VCI-000103");
             frmConnectionMgr manager = Start();
             Raise(Row(manager, "MR-VCI-000102"), "OnClick");
             Assert.Equal(BorderStyle.Fixed3D, Row(manager, "MR-VCI-000102").BorderStyle);
@@ -191,9 +191,8 @@ public class ConnectionManagerTests : IDisposable
             Ui.CloseAll();
 
             // the starred default, ahead of another available VCI, is selected and connected
-            File.WriteAllText(install.Folder + "ZenmevexAmvci.inf", File.ReadAllText(install.Folder + "ZenmevexAmvci.inf")
-                .Replace("Default_VCI_Wireless=No", "Default_VCI_Wireless=RENTADEX-MR-VCI-000102")
-                .Replace("Previous_VCI_Wireless=RENTADEX-MR-VCI-000102", "Previous_VCI_Wireless=No"));
+            install.ReplaceInInf("Default_VCI_Wireless=No", "Default_VCI_Wireless=RENTADEX-MR-VCI-000102");
+            install.ReplaceInInf("Previous_VCI_Wireless=RENTADEX-MR-VCI-000102", "Previous_VCI_Wireless=No");
             manager = Start();
             Assert.Equal("*", Row(manager, "MR-VCI-000102").lblDefault.Text);
             Assert.Equal(BorderStyle.Fixed3D, Row(manager, "MR-VCI-000102").BorderStyle);

@@ -22,7 +22,7 @@ public class DashboardTests : IDisposable
 
     private void Capture(string address)
     {
-        File.WriteAllText(install.Folder + "ZenmevexAmvci.inf", File.ReadAllText(install.Folder + "ZenmevexAmvci.inf").Replace("Address_Wireless_VCI_AP=0.0.0.0", "Address_Wireless_VCI_AP=" + address));
+        install.ReplaceInInf("Address_Wireless_VCI_AP=0.0.0.0", "Address_Wireless_VCI_AP=" + address);
     }
 
     [Fact]

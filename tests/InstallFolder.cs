@@ -24,6 +24,12 @@ public sealed class InstallFolder : IDisposable
         Install.Main(new[] { Folder, destination });
     }
 
+    /// <summary>Replaces a text of the folder's ZenmevexAmvci.inf.</summary>
+    public void ReplaceInInf(string oldText, string newText)
+    {
+        File.WriteAllText(Folder + "ZenmevexAmvci.inf", File.ReadAllText(Folder + "ZenmevexAmvci.inf").Replace(oldText, newText));
+    }
+
     /// <summary>Runs SQL on one of the folder's message databases.</summary>
     public void Sql(string database, string sql)
     {

@@ -111,7 +111,7 @@ namespace PelnoRio_Logic_Layer
             catch (Exception e)
             {
                 PelnoRio_ErrorLog.WriteErrorLog(e);
-                PelnoRio_Device_Comm.SetError("FrmError_PingFails", "ERR014", "Connection failed.\nTips:\n\nEnsure the following:\n1. Check whether the latest VCI driver are installed.\n2. Check all communication cables.\n3. Check proxy or firewall settings. ");
+                PelnoRio_Device_Comm.SetError("FrmError_PingFails", "ERR014", PelnoRio_Device_Comm.PingFailsDescription);
             }
             return false;
         }

@@ -10,6 +10,11 @@ namespace PelnoRio_Logic_Layer
     /// </summary>
     public static class PelnoRio_Device_Comm
     {
+        /// <summary>
+        /// English text of FrmError_PingFails, used when the VCI gives no reply.
+        /// </summary>
+        internal const string PingFailsDescription = "Connection failed.\nTips:\n\nEnsure the following:\n1. Check whether the latest VCI driver are installed.\n2. Check all communication cables.\n3. Check proxy or firewall settings. ";
+
         public static bool GetResponsefromMVCI(string requestId, params string[] parameters)
         {
             try
@@ -65,7 +70,7 @@ namespace PelnoRio_Logic_Layer
             {
                 PelnoRio_ErrorLog.WriteLogMsg("No response from VCI for " + requestId);
                 PelnoRio_ErrorLog.WriteErrorLog(e);
-                SetError("FrmError_PingFails", "ERR014", "Connection failed.\nTips:\n\nEnsure the following:\n1. Check whether the latest VCI driver are installed.\n2. Check all communication cables.\n3. Check proxy or firewall settings. ");
+                SetError("FrmError_PingFails", "ERR014", PingFailsDescription);
                 return false;
             }
         }

@@ -55,7 +55,6 @@ namespace System.Management
                         continue;
                     ManagementObject process = new ManagementObject();
                     process.Properties["ProcessID"] = pid;
-                    process.Properties["Name"] = name;
                     process.Owner = Owner(dir);
                     found.Add(process);
                 }
