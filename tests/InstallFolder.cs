@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -43,11 +46,21 @@ public sealed class InstallFolder : IDisposable
 
     public void Dispose()
     {
+        // a dashboard that a capture started reads the registry value and the folder: let it end
+        Stopwatch watch = Stopwatch.StartNew();
+        while (watch.ElapsedMilliseconds < 30000 && Directory.GetDirectories("/proc").Any(RunsDashboard))
+            Thread.Sleep(100);
         using (RegistryKey rk = Registry.LocalMachine.CreateSubKey(Install.strRegpath))
         {
             if (oldValue != null) rk.SetValue("FunctionLibrary", oldValue);
             else rk.DeleteValue("FunctionLibrary", false);
         }
         try { Directory.Delete(Folder, true); } catch (IOException) { }
+    }
+
+    private static bool RunsDashboard(string procDirectory)
+    {
+        try { return File.ReadAllText(procDirectory + "/cmdline").Contains("PelnoRioDashboard.exe"); }
+        catch (Exception) { return false; }
     }
 }
