@@ -187,19 +187,24 @@ namespace PelnoRio_Logic_Layer
         #endregion
 
         #region Messages
+        /// <summary>
+        /// The message database's text for the id, else the English default.
+        /// </summary>
+        public static string GetStringOrDefault(string messageId, string defaultText)
+        {
+            string strText = PelnoRio_Data_Process.GetIndividualString(messageId);
+            return strText.Length != 0 ? strText : defaultText;
+        }
+
         public static void ErrorMsg(string messageId, string defaultText)
         {
-            string strMsg = PelnoRio_Data_Process.GetIndividualString(messageId);
-            MVCI_Error.ErrorMsg = strMsg.Length != 0 ? strMsg : defaultText;
-            string strTitle = PelnoRio_Data_Process.GetIndividualString("frmTitle");
-            MVCI_Error.ErrorMsgTiltle = strTitle.Length != 0 ? strTitle : "VCI WiFi Setup Wizard";
+            MVCI_Error.ErrorMsg = GetStringOrDefault(messageId, defaultText);
+            MVCI_Error.ErrorMsgTiltle = GetStringOrDefault("frmTitle", "VCI WiFi Setup Wizard");
         }
 
         public static void SetToolTip(ToolTip toolTip, string defaultText, string messageId, Control control)
         {
-            string strText = PelnoRio_Data_Process.GetIndividualString(messageId);
-            if (strText.Length == 0)
-                strText = defaultText;
+            string strText = GetStringOrDefault(messageId, defaultText);
             toolTip.SetToolTip(control, strText);
             toolTip.Show(strText, control);
         }
@@ -506,8 +511,7 @@ namespace PelnoRio_Logic_Layer
             {
                 PelnoRio_ErrorLog.WriteErrorLog(e);
             }
-            string strHeading = PelnoRio_Data_Process.GetIndividualString("lblErrorHeading");
-            MVCI_Error.Error = strHeading.Length != 0 ? strHeading : "Error Occurred";
+            MVCI_Error.Error = GetStringOrDefault("lblErrorHeading", "Error Occurred");
             PelnoRio_Device_Comm.SetError("frmError_FailedToReadPCWiFi", "ERR09", "The wireless settings of this PC could not be read. Check that the PC is connected to a wireless network.");
             return false;
         }

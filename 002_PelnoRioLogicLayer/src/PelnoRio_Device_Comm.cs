@@ -95,8 +95,7 @@ namespace PelnoRio_Logic_Layer
         {
             string strCode = PelnoRio_Data_Process.GetErrorCode(strMessageID);
             MVCI_Error.ErrorCode = strCode.Length != 0 ? strCode : strDefaultCode;
-            string strDescription = PelnoRio_Data_Process.GetIndividualString(strMessageID);
-            MVCI_Error.ErrorDescription = strDescription.Length != 0 ? strDescription : strDefaultDescription;
+            MVCI_Error.ErrorDescription = PelnoRio_Common.GetStringOrDefault(strMessageID, strDefaultDescription);
         }
     }
 }

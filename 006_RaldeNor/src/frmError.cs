@@ -24,8 +24,7 @@ namespace RaldeNor
             InitializeComponent();
             List<Control> controlArray = new List<Control> { lblErrorCode, btnErrorOk };
             PelnoRio_Data_Process.Getstrings(ref controlArray);
-            string strTitle = PelnoRio_Data_Process.GetIndividualString("frmTitle");
-            this.Text = strTitle.Length != 0 ? strTitle : "VCI WiFi Setup Wizard";
+            this.Text = PelnoRio_Common.GetStringOrDefault("frmTitle", "VCI WiFi Setup Wizard");
             lblHeading.Text = heading;
             lblDescription.Text = description;
             lblErrorCodeValue.Text = errorCode;

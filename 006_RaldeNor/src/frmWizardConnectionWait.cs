@@ -18,8 +18,7 @@ namespace RaldeNor
         public frmWizardConnectionWait()
         {
             InitializeComponent();
-            string strHeader = PelnoRio_Data_Process.GetIndividualString("lblWizardMainHeader_ConnectionWait");
-            lblWizardMainHeader.Text = strHeader.Length != 0 ? strHeader : "Setting up VCI Connection";
+            lblWizardMainHeader.Text = PelnoRio_Common.GetStringOrDefault("lblWizardMainHeader_ConnectionWait", "Setting up VCI Connection");
         }
 
         private void InitializeComponent()

@@ -207,8 +207,9 @@ public class VciDevice
                     reply = Status(false);
                     break;
             }
-            Requests.Add(request + " [" + string.Join(",", p.ToArray()) + "]");
-            Console.WriteLine(Address + " " + request + " [" + string.Join(",", p.ToArray()) + "] from " + from + " -> " + reply);
+            string line = request + " [" + string.Join(",", p.ToArray()) + "]";
+            Requests.Add(line);
+            Console.WriteLine(Address + " " + line + " from " + from + " -> " + reply);
             return "<response>" + reply + "</response>";
         }
     }
