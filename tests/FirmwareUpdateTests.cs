@@ -127,6 +127,71 @@ public class FirmwareUpdateTests : IDisposable
         Assert.True(Ui.Find<Button>(wizard, "btnCancel").Enabled);
     }
 
+    /// <summary>The install page, after the version check of a VCI at 1.5.2.</summary>
+    private static frmMelnoTia InstallPage()
+    {
+        frmMelnoTia wizard = VersionCheck();
+        Assert.True(Ui.Pump(() => Checked(wizard)));
+        Ui.Click(wizard, "btnNext");
+        return wizard;
+    }
+
+    /// <summary>Cancel, disabled while the update runs, comes back at its end.</summary>
+    private static bool Ended(frmMelnoTia wizard)
+    {
+        return Ui.Find<Button>(wizard, "btnCancel").Enabled;
+    }
+
+    [Fact]
+    public void Begin_Firmware_Update_installs_the_image_and_Finish_ends_the_program()
+    {
+        using (TestDevice device = TestDevice.Usb(firmware: "1.5.2"))
+        {
+            frmMelnoTia wizard = InstallPage();
+            Assert.Equal("Install Firmware Version 2.1.0 to VCI", Text(wizard, "lblTitle"));
+            Assert.Equal("This Utility will install Firmware Version 2.1.0 on VCI", Text(wizard, "MainMsgLbl"));
+            Assert.Equal("Begin Firmware &Update", Text(wizard, "btnStart"));
+            Assert.Equal("Press \"Begin Firmware Update\" to start", Text(wizard, "RtStatusLbl"));
+
+            Ui.Click(wizard, "btnStart");
+            Assert.False(Ui.Find<Button>(wizard, "btnCancel").Enabled);
+            Assert.True(Ui.Pump(() => Ended(wizard)));
+            Assert.Equal("Firmware Version 2.1.0 has been installed successfully", Text(wizard, "MainMsgLbl"));
+            Assert.Equal("Connected", Text(wizard, "ConnStatusValLbl"));
+            Assert.Equal("Completed", Text(wizard, "UpdtStatusValLbl"));
+            Assert.Equal("2.1.0", device[0].Values["firmware_version"]);
+            Assert.Matches(@"^UPDATE_FIRMWARE_ID \[\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\]$", device[0].Requests[1]);
+            Assert.Equal("GET_MVCI_INFO_ID []", device[0].Requests[2]);
+            Assert.Equal("&Finish", Text(wizard, "btnNext"));
+            Ui.Click(wizard, "btnNext");
+            Assert.True(wizard.IsDisposed);
+        }
+    }
+
+    [Fact]
+    public void A_refused_upload_fails_and_a_retry_installs()
+    {
+        using (TestDevice device = TestDevice.Usb(firmware: "1.5.2"))
+        {
+            frmMelnoTia wizard = InstallPage();
+            string img = install.Folder + "Firmware/PelnoRioFirmware.img";
+            byte[] image = File.ReadAllBytes(img);
+            File.WriteAllText(img, "PELNORIO-FW 2.1.0 00\ncorrupt\n");
+            Ui.Click(wizard, "btnStart");
+            Assert.True(Ui.Pump(() => Ended(wizard)));
+            Assert.Equal("Error occurs while transferring files to VCI", Text(wizard, "MainMsgLbl"));
+            Assert.Equal("Failed", Text(wizard, "UpdtStatusValLbl"));
+            Assert.Equal("Press \"Begin Firmware Update\" to retry", Text(wizard, "RtStatusLbl"));
+            Assert.Equal("1.5.2", device[0].Values["firmware_version"]);
+
+            File.WriteAllBytes(img, image);
+            Assert.True(Ui.Find<Button>(wizard, "btnStart").Enabled);
+            Ui.Click(wizard, "btnStart");
+            Assert.True(Ui.Pump(() => Text(wizard, "UpdtStatusValLbl") == "Completed"));
+            Assert.Equal("2.1.0", device[0].Values["firmware_version"]);
+        }
+    }
+
     [Fact]
     public void Cancel_ends_the_program()
     {

@@ -377,12 +377,7 @@ namespace MelnoTia
 
             try
             {
-                currentTime = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
-                int nlenth = currentTime.Length;
-                string strsec = currentTime.Substring(nlenth - 2);
-                int nSec = int.Parse(strsec) + 2;
-                currentTime = currentTime.Remove(nlenth - 2, 2);
-                currentTime += string.Format("{0:00}", nSec);
+                currentTime = System.DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss");
 
                 ASCIIEncoding asciiEncoding = new ASCIIEncoding();
                 return asciiEncoding.GetBytes(currentTime);

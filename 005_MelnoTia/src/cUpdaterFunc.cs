@@ -9,14 +9,14 @@ using System.Threading;
 namespace MelnoTia
 {
     /// <summary>
-    /// Firmware update functions: checks the firmware image, reaches the VCI at its USB address and
-    /// compares the VCI's firmware version with the image's.
+    /// Firmware update functions: checks the firmware image, reaches the VCI at its USB address,
+    /// compares the VCI's firmware version with the image's and sends the image to the VCI.
     /// An image is one header line, "PELNORIO-FW version sha256", then its contents: version is the
     /// image's firmware version, sha256 the SHA-256 of the contents in hexadecimal.
     /// </summary>
     public class cUpdaterFunc
     {
-        public enum eErrorCode { Success, CommSetupError, ProcessFmwrVersionError, FileNotExist, FileIntgError, RetrieveFmwrVersionError }
+        public enum eErrorCode { Success, CommSetupError, ProcessFmwrVersionError, FileNotExist, FileIntgError, RetrieveFmwrVersionError, FileUploadError, CheckInstallError }
         public enum eVciFiremVersion { VciIsOlder, VciIsCurrentOrNewer }
         public enum eVersionSet { Orignal }
 
@@ -131,6 +131,39 @@ namespace MelnoTia
             LastErrorCode = eErrorCode.Success;
         }
 
+        /// <summary>
+        /// Sends the firmware image to the VCI at the USB address (UPDATE_FIRMWARE_ID), with the clock
+        /// string as its parameter; true when the VCI accepts it.
+        /// </summary>
+        public bool UploadFirmware()
+        {
+            try
+            {
+                string strRtc = Encoding.ASCII.GetString(gData.CreateRtcString());
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + gData.strUsbIpAddr + "/cgi-bin/cgi_interface?REQ=UPDATE_FIRMWARE_ID&P0=" + Uri.EscapeDataString(strRtc));
+                request.Proxy = null;
+                request.Method = "POST";
+                byte[] image = File.ReadAllBytes(gData.strFmwrImgFullName);
+                using (Stream stream = request.GetRequestStream())
+                    stream.Write(image, 0, image.Length);
+                using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream()))
+                {
+                    if (reader.ReadToEnd().Contains("<status>SUCCESS</status>"))
+                    {
+                        LastErrorCode = eErrorCode.Success;
+                        return true;
+                    }
+                }
+                gData.WriteErrorLog("The VCI refused the firmware image");
+            }
+            catch (Exception e)
+            {
+                gData.WriteErrorLog("Firmware upload failed: " + e.Message);
+            }
+            LastErrorCode = eErrorCode.FileUploadError;
+            return false;
+        }
+
         public eVciFiremVersion CheckVciVersionUpdatability()
         {
             return new Version(infOrigVersion.strRegRentadex) < new Version(FirmwareHeder.ver_spxsw) ? eVciFiremVersion.VciIsOlder : eVciFiremVersion.VciIsCurrentOrNewer;
@@ -145,6 +178,8 @@ namespace MelnoTia
                 case eErrorCode.ProcessFmwrVersionError: return gData.strErrProcessFirmwareVer;
                 case eErrorCode.FileNotExist: return gData.strErrNoUpdateFiles;
                 case eErrorCode.FileIntgError: return gData.strErrFileIntegration;
+                case eErrorCode.FileUploadError: return gData.strErrFileUpload;
+                case eErrorCode.CheckInstallError: return gData.strErrCheckInstall;
                 default: return gData.strErrRetrieveFirmwareVer;
             }
         }

@@ -7,7 +7,8 @@ namespace MelnoTia
     /// <summary>
     /// Main form of the firmware-update wizard: a title, the current page, and the Start, Next and
     /// Cancel buttons that the pages drive. The welcome page comes first; Next shows the
-    /// version-check page, whose Start button retries.
+    /// version-check page, whose Start button retries, then the install page, whose Start button
+    /// begins the update and whose Next button finishes.
     /// </summary>
     public class frmMelnoTia : Form
     {
@@ -19,6 +20,7 @@ namespace MelnoTia
         private Button btnNext;
         private Button btnCancel;
         private VersionCheckPage versionCheckPage;
+        private UpdatePage updatePage;
 
         public frmMelnoTia()
         {
@@ -80,6 +82,7 @@ namespace MelnoTia
         public void NextBtnEnable(bool bEnable) { btnNext.Enabled = bEnable; }
         public void NextBtnVisible(bool bVisible) { btnNext.Visible = bVisible; }
         public void NextBtnSetFocus() { btnNext.Focus(); }
+        public void NextBtnCaption(string strCaption) { btnNext.Text = strCaption; }
         public void StartBtnEnable(bool bEnable) { btnStart.Enabled = bEnable; }
         public void StartBtnVisible(bool bVisible) { btnStart.Visible = bVisible; }
         public void StartBtnSetFocus() { btnStart.Focus(); }
@@ -89,9 +92,20 @@ namespace MelnoTia
 
         private void btnNext_Click(object sender, EventArgs e)
         {
-            if (versionCheckPage != null)
-                return; // the install page that follows the version check is not part of this program
             frmMelnoTia parent = this;
+            if (updatePage != null)
+            {
+                Close(); // Finish
+                return;
+            }
+            if (versionCheckPage != null)
+            {
+                updatePage = new UpdatePage(ref parent);
+                pnlPage.Controls.Clear();
+                pnlPage.Controls.Add(updatePage);
+                updatePage.CreateControl();
+                return;
+            }
             versionCheckPage = new VersionCheckPage(ref parent);
             pnlPage.Controls.Clear();
             pnlPage.Controls.Add(versionCheckPage);
@@ -101,7 +115,10 @@ namespace MelnoTia
 
         private void btnStart_Click(object sender, EventArgs e)
         {
-            versionCheckPage.ParentStartBtnHandler();
+            if (updatePage != null)
+                updatePage.ParentStartBtnHandler();
+            else
+                versionCheckPage.ParentStartBtnHandler();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -6,6 +6,8 @@
  * capturing address releases it. Starting values come from a device file (devices.ini).
  * A device with an "available" value is a wireless VCI: it also answers the connection manager's
  * discovery broadcast, UDP to 127.255.255.255:60000, from its own address.
+ * UPDATE_FIRMWARE_ID takes a firmware image as the POST body, with the clock string as P0; a
+ * good image ("PELNORIO-FW version sha256" header over its contents) sets the firmware version.
  * Usage: mono VciDevice.exe [device file]; then "stop <address>" or "start <address>" on stdin.
  */
 using System;
@@ -14,6 +16,7 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 
@@ -143,7 +146,9 @@ public class VciDevice
         {
             return; // stopped
         }
-        byte[] body = Encoding.ASCII.GetBytes(Declaration + Answer(ctx.Request.QueryString, ctx.Request.RemoteEndPoint.Address.ToString()));
+        MemoryStream upload = new MemoryStream();
+        ctx.Request.InputStream.CopyTo(upload);
+        byte[] body = Encoding.ASCII.GetBytes(Declaration + Answer(ctx.Request.QueryString, ctx.Request.RemoteEndPoint.Address.ToString(), upload.ToArray()));
         ctx.Response.ContentType = "text/xml";
         ctx.Response.OutputStream.Write(body, 0, body.Length);
         ctx.Response.Close();
@@ -155,8 +160,8 @@ public class VciDevice
         return Values.TryGetValue(tag, out value) && value.Length != 0 ? value : "NONE";
     }
 
-    /// <summary>The reply, less its declaration, to one request from the given address.</summary>
-    public string Answer(NameValueCollection query, string from)
+    /// <summary>The reply, less its declaration, to one request (and its body) from the given address.</summary>
+    public string Answer(NameValueCollection query, string from, byte[] upload)
     {
         lock (Values)
         {
@@ -203,6 +208,12 @@ public class VciDevice
                     else
                         reply = "<nak_status>Wrong MVCI</nak_status>";
                     break;
+                case "UPDATE_FIRMWARE_ID":
+                    string version = ImageVersion(upload);
+                    reply = Status(version != null);
+                    if (version != null)
+                        Values["firmware_version"] = version;
+                    break;
                 default:
                     reply = Status(false);
                     break;
@@ -212,6 +223,17 @@ public class VciDevice
             Console.WriteLine(Address + " " + line + " from " + from + " -> " + reply);
             return "<response>" + reply + "</response>";
         }
+    }
+
+    /// <summary>The version in a firmware image's header when the SHA-256 there matches its contents; else null.</summary>
+    private static string ImageVersion(byte[] image)
+    {
+        int end = Array.IndexOf(image, (byte)'\n');
+        string[] header = end < 0 ? new string[0] : Encoding.ASCII.GetString(image, 0, end).Trim().Split(' ');
+        if (header.Length != 3 || header[0] != "PELNORIO-FW")
+            return null;
+        using (SHA256 sha = SHA256.Create())
+            return BitConverter.ToString(sha.ComputeHash(image, end + 1, image.Length - end - 1)).Replace("-", "") == header[2].ToUpper() ? header[1] : null;
     }
 
     private string Tags(params string[] tags)
