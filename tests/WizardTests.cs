@@ -165,6 +165,9 @@ public class WizardTests : IDisposable
             Assert.Equal("Van", device[0].Value("adhoc_ssid"));
             Assert.Equal("2422", device[0].Value("adhoc_channel_frequency"));
             Assert.Contains("<Channel>3</Channel>", File.ReadAllText(install.Folder + "Profiles/Van_Adhoc.xml"));
+            Ui.Click(wizard, "btnBack");
+            ComboBox existing = Ui.Find<ComboBox>(Page(wizard, "ucWizardPeerToPeer"), "cmbExistingProfiles_WizardAdhoc");
+            Assert.True(existing.Enabled && existing.Items.Contains("Van"));
         }
     }
 

@@ -61,7 +61,9 @@ namespace RaldeNor
                 {
                     if (PelnoRio_Data_Process.InsertDetails_MVCI())
                     {
-                        MVCI_EventArgs eventSet = new MVCI_EventArgs(PelnoRio_Constants.MVCI_Request_ID.MVCI_REQUEST_SET, PelnoRio_Constants.State.GetCompleted);
+                        // the event that the page which wrote lists its SSID on
+                        MVCI_EventArgs eventSet = ParentForm.WizardIndex == 1 ? new MVCI_EventArgs(PelnoRio_Constants.MVCI_Request_ID.MVCI_REQUEST_SET, PelnoRio_Constants.State.GetCompleted)
+                            : new MVCI_EventArgs(PelnoRio_Constants.MVCI_Request_ID.MVCIPROFILE, PelnoRio_Constants.State.CACHE);
                         eventSet.RaiseClickEvent(eventSet);
                         Close();
                         ParentForm.CallWriteSuccess(ParentForm.WizardIndex == 1 ? "ucWizardInfrastructureMode" : "ucWizardPeerToPeer");
