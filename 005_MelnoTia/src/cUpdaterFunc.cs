@@ -108,10 +108,7 @@ namespace MelnoTia
             string strResponse;
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + gData.strUsbIpAddr + "/cgi-bin/cgi_interface?REQ=GET_MVCI_INFO_ID");
-                request.Proxy = null;
-                using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream()))
-                    strResponse = reader.ReadToEnd();
+                strResponse = RequestVci("GET_MVCI_INFO_ID", null);
             }
             catch (Exception e)
             {
@@ -140,19 +137,10 @@ namespace MelnoTia
             try
             {
                 string strRtc = Encoding.ASCII.GetString(gData.CreateRtcString());
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + gData.strUsbIpAddr + "/cgi-bin/cgi_interface?REQ=UPDATE_FIRMWARE_ID&P0=" + Uri.EscapeDataString(strRtc));
-                request.Proxy = null;
-                request.Method = "POST";
-                byte[] image = File.ReadAllBytes(gData.strFmwrImgFullName);
-                using (Stream stream = request.GetRequestStream())
-                    stream.Write(image, 0, image.Length);
-                using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream()))
+                if (RequestVci("UPDATE_FIRMWARE_ID&P0=" + Uri.EscapeDataString(strRtc), File.ReadAllBytes(gData.strFmwrImgFullName)).Contains("<status>SUCCESS</status>"))
                 {
-                    if (reader.ReadToEnd().Contains("<status>SUCCESS</status>"))
-                    {
-                        LastErrorCode = eErrorCode.Success;
-                        return true;
-                    }
+                    LastErrorCode = eErrorCode.Success;
+                    return true;
                 }
                 gData.WriteErrorLog("The VCI refused the firmware image");
             }
@@ -162,6 +150,24 @@ namespace MelnoTia
             }
             LastErrorCode = eErrorCode.FileUploadError;
             return false;
+        }
+
+        /// <summary>
+        /// The reply of the VCI at the USB address to one request of its CGI interface; a body makes
+        /// it a POST.
+        /// </summary>
+        private string RequestVci(string strRequest, byte[] body)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + gData.strUsbIpAddr + "/cgi-bin/cgi_interface?REQ=" + strRequest);
+            request.Proxy = null;
+            if (body != null)
+            {
+                request.Method = "POST";
+                using (Stream stream = request.GetRequestStream())
+                    stream.Write(body, 0, body.Length);
+            }
+            using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream()))
+                return reader.ReadToEnd();
         }
 
         public eVciFiremVersion CheckVciVersionUpdatability()

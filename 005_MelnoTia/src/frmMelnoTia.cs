@@ -101,16 +101,19 @@ namespace MelnoTia
             if (versionCheckPage != null)
             {
                 updatePage = new UpdatePage(ref parent);
-                pnlPage.Controls.Clear();
-                pnlPage.Controls.Add(updatePage);
-                updatePage.CreateControl();
+                ShowPage(updatePage);
                 return;
             }
             versionCheckPage = new VersionCheckPage(ref parent);
-            pnlPage.Controls.Clear();
-            pnlPage.Controls.Add(versionCheckPage);
-            versionCheckPage.CreateControl();
+            ShowPage(versionCheckPage);
             versionCheckPage.TriggerGetVersion();
+        }
+
+        private void ShowPage(UserControl page)
+        {
+            pnlPage.Controls.Clear();
+            pnlPage.Controls.Add(page);
+            page.CreateControl();
         }
 
         private void btnStart_Click(object sender, EventArgs e)
