@@ -91,10 +91,18 @@ public class ConnectionManagerTests : IDisposable
             devices[1].Start();
             Ui.Click(manager, "btnRefresh");
             Assert.Equal(2, Rows(manager).Length);
+            MVCIControl old = Rows(manager)[0];
             devices[0].Stop();
             manager.GetType().GetMethod("tmrRefreshList_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { null, EventArgs.Empty });
             Assert.Equal(new[] { "MR-VCI-000103" }, Rows(manager).Select(r => r.lblSerialNumber.Text));
+            // a refresh that no VCI answers lists none
+            devices[1].Stop();
+            Ui.Click(manager, "btnRefresh");
             devices[0].Start();
+            devices[1].Start();
+            Assert.True(old.IsDisposed);
+            Assert.Empty(Rows(manager));
+            Assert.Equal("No VCI found.", Ui.Find<Label>(manager, "lblMVCISelectInfo").Text);
         }
     }
 
@@ -168,6 +176,16 @@ public class ConnectionManagerTests : IDisposable
             Assert.Equal("127.0.0.1", devices[1].CapturedBy);
             Assert.Equal("RENTADEX-MR-VCI-000103", Inf("Previous_VCI_Wireless"));
             Assert.True(Ui.Pump(() => !manager.Visible));
+            Ui.CloseAll();
+
+            // double-clicking the connected VCI keeps it captured
+            manager = Start();
+            row = Row(manager, "MR-VCI-000103");
+            Assert.Equal("Connected", row.lblMVCIStatus.Text);
+            Raise(row, "OnClick");
+            Raise(row, "OnDoubleClick");
+            Assert.True(Ui.Pump(() => !manager.Visible));
+            Assert.Equal("127.0.0.1", devices[1].CapturedBy);
         }
     }
 
@@ -199,6 +217,15 @@ public class ConnectionManagerTests : IDisposable
             Assert.Equal(BorderStyle.FixedSingle, Row(manager, "MR-VCI-000103").BorderStyle);
             Assert.Equal("127.0.0.1", devices[0].CapturedBy);
         }
+    }
+
+    [Fact]
+    public void Broadcast_address_keeps_the_host_bits_of_each_mask_octet()
+    {
+        frmConnectionMgr manager = new frmConnectionMgr();
+        MethodInfo broadcast = typeof(frmConnectionMgr).GetMethod("GetBroadcastIP", BindingFlags.NonPublic | BindingFlags.Instance);
+        typeof(frmConnectionMgr).GetField("strSubnet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(manager, "255.255.252.0");
+        Assert.Equal("127.1.7.255", broadcast.Invoke(manager, new object[] { "127.1.5.10" }));
     }
 
     [Fact]

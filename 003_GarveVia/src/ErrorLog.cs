@@ -44,15 +44,13 @@ namespace GarveVia
         {
             try
             {
-                StreamWriter objWriter = new StreamWriter(strPathName, true);
-
+                using (StreamWriter objWriter = new StreamWriter(strPathName, true))
                 if (objWriter != null)
                 {
-                    // "hh" is a 12-hour clock with no AM/PM, so 14:05:09 is written as 02:05:09.
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Source  : " + objException.Source.ToString().Trim());
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Method  : " + objException.TargetSite.Name.ToString());
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Log Message : " + objException.Message.ToString().Trim());
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Stack Trace : " + objException.StackTrace.ToString().Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Source  : " + objException.Source.ToString().Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Method  : " + objException.TargetSite.Name.ToString());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Log Message : " + objException.Message.ToString().Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Stack Trace : " + objException.StackTrace.ToString().Trim());
                     objWriter.Close();
                 }
             }
@@ -68,11 +66,10 @@ namespace GarveVia
             {
                 // The file is opened in append mode and closed after each line, so every message
                 // is written out before the call returns.
-                StreamWriter objWriter = new StreamWriter(strPathName, true);
-
+                using (StreamWriter objWriter = new StreamWriter(strPathName, true))
                 if (objWriter != null)
                 {
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  " + msg.Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  " + msg.Trim());
                     objWriter.Close();
                 }
             }

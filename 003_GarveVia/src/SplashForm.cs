@@ -66,7 +66,7 @@ namespace GarveVia
         {
             try
             {
-                RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(subKey);
+                using (RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(subKey))
                 if (RegKey != null)
                 {
                     // A missing value is null rather than an exception, so this check keeps
@@ -121,7 +121,7 @@ namespace GarveVia
         {
             try
             {
-                RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(subKey);
+                using (RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(subKey))
                 if (RegKey != null)
                 {
                     if (RegKey.GetValue(KeyName) != null)

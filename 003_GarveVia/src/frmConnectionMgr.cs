@@ -747,7 +747,10 @@ namespace GarveVia
         private void GetMVCIList()
         {
             iGetMVCICount++;
-            if (strPCWirelessIP != "0.0.0.0" && !strPCWirelessIP.Contains(":"))
+            // Empties this round's list first, so a round without replies lists none of the
+            // previous refresh's controls.
+            CheckandClearArrayList();
+            if (strPCWirelessIP != null && strPCWirelessIP != "0.0.0.0" && !strPCWirelessIP.Contains(":"))
             {
                 // Room for 1000 replies per round. A 1001st reply would throw inside the loop; the
                 // catch logs it, and none of the replies gathered in that round would be added.
@@ -783,8 +786,7 @@ namespace GarveVia
                         logDetails.WriteLogMsg("Device Info : " + strMVCIXML[iDeviceIndex].Trim().Replace("\0", "").ToString() + " Device IP : " + strMVCIIP[iDeviceIndex]);
                         iDeviceIndex++;
                     }
-                    // A round without replies skips Add2List, which also leaves that round's list
-                    // from the previous refresh untouched.
+                    // A round without replies skips Add2List and keeps the list emptied above.
                     if (iDeviceIndex > 0)
                     {
                         Add2List(strPCDefIP, DataInBytes, strMVCIXML, strMVCIIP, iDeviceIndex);
@@ -822,7 +824,8 @@ namespace GarveVia
                 panel1.UseWaitCursor = true;
                 this.UseWaitCursor = true;
                 // Removing the old controls first leaves the panel empty while discovery runs;
-                // UpdatePanel adds the new set.
+                // UpdatePanel adds the new set, so the old ones are disposed.
+                foreach (Control old in new ArrayList(panel1.Controls)) old.Dispose();
                 panel1.Controls.Clear();
                 strIpFound = new string[50];
                 btnSelect.Enabled = false;
@@ -1390,13 +1393,13 @@ namespace GarveVia
 
                 string a = t[0];
                 if (a == "0") { a = "255"; }
-                else { a = s[0]; }
+                else { a = (Convert.ToInt32(s[0]) | (byte)(~Convert.ToInt32(t[0]))).ToString(); }
                 string b = t[1];
                 if (b == "0") { b = "255"; }
-                else { b = s[1]; }
+                else { b = (Convert.ToInt32(s[1]) | (byte)(~Convert.ToInt32(t[1]))).ToString(); }
                 string d = t[2];
                 if (d == "0") { d = "255"; }
-                else { d = s[2]; }
+                else { d = (Convert.ToInt32(s[2]) | (byte)(~Convert.ToInt32(t[2]))).ToString(); }
                 string e = t[3];
                 // When the last mask octet is 0, IP stays 0 and (byte)~0 is 255, so the last octet
                 // comes out as 255 either way.
@@ -1903,6 +1906,7 @@ namespace GarveVia
                 // throws, and the fixed path is used.
                 rk = Registry.LocalMachine.CreateSubKey("SOFTWARE\\PassThruSupport.04.04\\MidRangeVCI-AftermarketJ2534");
 
+                using (rk)
                 if (rk != null)
                 {
                     String strValue = rk.GetValue("FunctionLibrary").ToString();
@@ -2770,13 +2774,21 @@ namespace GarveVia
         }
 
         /// <summary>
-        /// Callback for AsyncRelease. It completes the shared request and stores the response, runs
-        /// off the UI thread, and touches no controls.
+        /// Callback for AsyncRelease. It completes the shared request and stores and closes the
+        /// response, runs off the UI thread, and touches no controls; a failed release is logged.
         /// </summary>
         private void AsyncReleaseMVCI(IAsyncResult arReleaseMVCI)
         {
-            HttpWebResponse psXERR = (HttpWebResponse)request.EndGetResponse(arReleaseMVCI);
-            webAsyncMVCIRelease = psXERR;
+            try
+            {
+                HttpWebResponse psXERR = (HttpWebResponse)request.EndGetResponse(arReleaseMVCI);
+                webAsyncMVCIRelease = psXERR;
+                psXERR.Close();
+            }
+            catch (Exception ex)
+            {
+                logDetails.WriteLogMsg("Unable to Release (AsyncReleaseMVCI) " + ex.Message);
+            }
         }
         #endregion AsyncRelease
 
@@ -3070,7 +3082,8 @@ namespace GarveVia
 
         /// <summary>
         /// Connects SelectedMVCI after a double click. On CAPTURED or ALREADY_LOCKED it first
-        /// starts an asynchronous release of the device still recorded, then writes the new address
+        /// starts an asynchronous release of the device still recorded, unless that is the device
+        /// just captured, then writes the new address
         /// and serial and launches the dashboard. The order matters: AsyncRelease reads the old
         /// address before WriteToInf replaces it. strTemp returns the capture status to
         /// SetSelectionOnConnect, and Wrong MVCI refreshes the list and reports the device as
@@ -3094,7 +3107,8 @@ namespace GarveVia
                     strTemp = TempCaptureStatus(strDefaultIP);
                     if (strTemp == "CAPTURED" || strTemp == "ALREADY_LOCKED")
                     {
-                        AsyncRelease();
+                        if (GetDefaultVCIIP() != strDefaultIP)
+                            AsyncRelease();
                         WriteToInf(SelectedMVCI.IPAddress);
                         WritePreviousToInf(SelectedMVCI.SerialNumber);
                         btnSelect.Text = lbDisconnect;
