@@ -58,6 +58,7 @@ namespace RaldeNor
             {
                 string sSubKey = @"SOFTWARE\PassThruSupport.04.04\MidRangeVCI-AftermarketJ2534";
                 SubKey = Registry.LocalMachine.CreateSubKey(sSubKey);
+                using (SubKey)
                 if (SubKey != null)
                 {
                     string sRegVal = SubKey.GetValue("FunctionLibrary").ToString();

@@ -414,7 +414,7 @@ namespace RaldeNor
             // 
             this.txtNetworkKey_AdvancedInfra.Enabled = false;
             this.txtNetworkKey_AdvancedInfra.Location = new System.Drawing.Point(168, 175);
-            this.txtNetworkKey_AdvancedInfra.MaxLength = 32;
+            this.txtNetworkKey_AdvancedInfra.MaxLength = 64;
             this.txtNetworkKey_AdvancedInfra.Name = "txtNetworkKey_AdvancedInfra";
             this.txtNetworkKey_AdvancedInfra.PasswordChar = '*';
             this.txtNetworkKey_AdvancedInfra.Size = new System.Drawing.Size(190, 23);
@@ -657,7 +657,7 @@ namespace RaldeNor
             // 
             this.txtNetworkKeyA_AdvancedAdhoc.Enabled = false;
             this.txtNetworkKeyA_AdvancedAdhoc.Location = new System.Drawing.Point(166, 175);
-            this.txtNetworkKeyA_AdvancedAdhoc.MaxLength = 32;
+            this.txtNetworkKeyA_AdvancedAdhoc.MaxLength = 64;
             this.txtNetworkKeyA_AdvancedAdhoc.Name = "txtNetworkKeyA_AdvancedAdhoc";
             this.txtNetworkKeyA_AdvancedAdhoc.PasswordChar = '*';
             this.txtNetworkKeyA_AdvancedAdhoc.Size = new System.Drawing.Size(190, 23);

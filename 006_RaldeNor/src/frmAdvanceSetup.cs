@@ -998,7 +998,7 @@ namespace RaldeNor
                 }
                 txtNetworkName_AdvancedInfra.Text = PelnoRio_Data_Process.SSID;
 
-                if (PelnoRio_Data_Process.NetworkAuth != null ||
+                if (PelnoRio_Data_Process.NetworkAuth != null &&
                         PelnoRio_Data_Process.NetworkAuth != string.Empty)
                 {
                     index = cmbNetworkAuthentication_AdvancedInfra.FindStringExact(PelnoRio_Data_Process.NetworkAuth);
@@ -1046,7 +1046,7 @@ namespace RaldeNor
                 int index = 0;
                 PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedAdhoc.Text.ToString(), "Adhoc");
                 txtNetworkNameA_AdvancedAdhoc.Text = PelnoRio_Data_Process.SSID;
-                if (PelnoRio_Data_Process.NetworkAuth != null ||
+                if (PelnoRio_Data_Process.NetworkAuth != null &&
                         PelnoRio_Data_Process.NetworkAuth != string.Empty)
                 {
                     index = cmbNetworkAuthenticationA_AdvancedAdhoc.FindStringExact(PelnoRio_Data_Process.NetworkAuth);

@@ -268,6 +268,8 @@ namespace RaldeNor
 
                 g.DrawString(s, font, Brushes.Black, rect.X, rect.Top);
                 g.FillRectangle(drawBrush, rect.X + 60, rect.Y + 5, rect.Width - 10, 10);
+                font.Dispose();
+                drawBrush.Dispose();
             }
         }
 
@@ -939,7 +941,7 @@ namespace RaldeNor
                 PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedInfra.Text.ToString(), "Infrastructure");
                 txtNetworkName_AdvancedInfra.Text = PelnoRio_Data_Process.SSID;
 
-                if (PelnoRio_Data_Process.NetworkAuth != null  || PelnoRio_Data_Process.NetworkAuth != string.Empty)
+                if (PelnoRio_Data_Process.NetworkAuth != null  && PelnoRio_Data_Process.NetworkAuth != string.Empty)
                 {
                     selectIndex = cmbNetworkAuthentication_AdvancedInfra.FindStringExact(PelnoRio_Data_Process.NetworkAuth);
                     cmbNetworkAuthentication_AdvancedInfra.SelectedIndex = selectIndex;
@@ -983,7 +985,7 @@ namespace RaldeNor
                  PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedAdhoc.Text.ToString(), "Adhoc");
                  txtNetworkNameA_AdvancedAdhoc.Text = PelnoRio_Data_Process.SSID;
 
-                 if (PelnoRio_Data_Process.NetworkAuth != null  || PelnoRio_Data_Process.NetworkAuth != string.Empty)
+                 if (PelnoRio_Data_Process.NetworkAuth != null  && PelnoRio_Data_Process.NetworkAuth != string.Empty)
                  {
                      selectIndex = cmbNetworkAuthenticationA_AdvancedAdhoc.FindStringExact(PelnoRio_Data_Process.NetworkAuth);
                      cmbNetworkAuthenticationA_AdvancedAdhoc.SelectedIndex = selectIndex;

@@ -281,7 +281,7 @@ namespace RaldeNor
                     #region Connect Button
                     
                     case "btnConnect":
-                        ((Button)sender).Enabled = true;
+                        ((Button)sender).Enabled = false;
                         ((Button)sender).BackgroundImage = Properties.Resources.btn_Disabled_bg;
                         foreach (Control ctrl in pnlContent.Controls)
                         {

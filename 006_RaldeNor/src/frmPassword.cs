@@ -224,7 +224,7 @@ namespace RaldeNor
                         PelnoRio_Common.ErrorMsg("ErrorMsg_InvalidPwd", "The password is invalid.");
                         MessageBox.Show(MVCI_Error.ErrorMsg, MVCI_Error.ErrorMsgTiltle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         txtpassword.Text = "";
-                        if (i == 2)
+                        if (i >= 2)
                             this.Close();
                     }
                 }
@@ -285,6 +285,7 @@ namespace RaldeNor
             {
                 key = Registry.LocalMachine.CreateSubKey(UnicodePath);
             }
+            using (key)
             if (key.GetValue(KeyName) != null)
                 return key.GetValue(KeyName).ToString();
             return null;

@@ -153,10 +153,9 @@ namespace RaldeNor
 
                     ChangeButtonStatus(true);
 
-                    // Restores the radio matching DefaultProfile as the constructor does; a null
-                    // DefaultProfile makes ToUpper throw, and the catch logs it after the group is
-                    // disabled and the button relabelled.
-                    switch (PelnoRio_ResponseDetails.DefaultProfile.ToUpper())
+                    // Restores the radio matching DefaultProfile as the constructor does; with no
+                    // default profile that is the designer's Infrastructure radio.
+                    switch ((PelnoRio_ResponseDetails.DefaultProfile ?? "INFRASTRUCTURE").ToUpper())
                     {
                         case "INFRASTRUCTURE":
 

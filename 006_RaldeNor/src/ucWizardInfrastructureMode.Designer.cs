@@ -289,7 +289,7 @@ namespace RaldeNor
             // 
             this.txtNetworkKey_WizardInfra.Enabled = false;
             this.txtNetworkKey_WizardInfra.Location = new System.Drawing.Point(268, 166);
-            this.txtNetworkKey_WizardInfra.MaxLength = 32;
+            this.txtNetworkKey_WizardInfra.MaxLength = 64;
             this.txtNetworkKey_WizardInfra.Name = "txtNetworkKey_WizardInfra";
             this.txtNetworkKey_WizardInfra.PasswordChar = '*';
             this.txtNetworkKey_WizardInfra.Size = new System.Drawing.Size(160, 23);

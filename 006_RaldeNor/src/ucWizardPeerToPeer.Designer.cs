@@ -304,7 +304,7 @@ namespace RaldeNor
             // 
             this.txtNetworkKey_WizardAdhoc.Enabled = false;
             this.txtNetworkKey_WizardAdhoc.Location = new System.Drawing.Point(270, 191);
-            this.txtNetworkKey_WizardAdhoc.MaxLength = 32;
+            this.txtNetworkKey_WizardAdhoc.MaxLength = 64;
             this.txtNetworkKey_WizardAdhoc.Name = "txtNetworkKey_WizardAdhoc";
             this.txtNetworkKey_WizardAdhoc.PasswordChar = '*';
             this.txtNetworkKey_WizardAdhoc.Size = new System.Drawing.Size(160, 23);
