@@ -65,6 +65,8 @@ namespace MVCI_Data_Access_Layer
             {
                 StreamReader objStreamRdr = new StreamReader(res.GetResponseStream());
                 str = objStreamRdr.ReadToEnd();
+                objStreamRdr.Close();
+                res.Close();
                 //Removing additional characters from the response
                 str = str.Remove(0, 24);
                             }

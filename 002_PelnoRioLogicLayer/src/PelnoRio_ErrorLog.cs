@@ -36,10 +36,10 @@ namespace PelnoRio_Logic_Layer
             {
                 using (StreamWriter objWriter = new StreamWriter(strPathName, true))
                 {
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Source  : " + objException.Source.Trim());
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Method  : " + objException.TargetSite.Name);
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Log Message : " + objException.Message.Trim());
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Stack Trace : " + objException.StackTrace.Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Source  : " + objException.Source.Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Method  : " + objException.TargetSite.Name);
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Log Message : " + objException.Message.Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Stack Trace : " + objException.StackTrace.Trim());
                 }
             }
             catch (Exception)
@@ -53,7 +53,7 @@ namespace PelnoRio_Logic_Layer
             {
                 using (StreamWriter objWriter = new StreamWriter(strPathName, true))
                 {
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  " + msg.Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  " + msg.Trim());
                 }
             }
             catch (Exception)

@@ -447,7 +447,7 @@ namespace MelnoTia
                 }
 
                 StreamWriter SW = new StreamWriter(strPath, true);
-                SW.WriteLine(System.DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  " + System.Windows.Forms.Application.ProductName + " Firmware Update. Version : "
+                SW.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  " + System.Windows.Forms.Application.ProductName + " Firmware Update. Version : "
                                     + System.Windows.Forms.Application.ProductVersion);
                 SW.Close();
                 strLogFilePathName = strPath;
@@ -470,10 +470,10 @@ namespace MelnoTia
                 LogWriter = new StreamWriter(strLogFilePathName, true);
                 if (LogWriter != null)
                 {
-                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Source  : " + objException.Source.ToString().Trim());
-                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Method  : " + objException.TargetSite.Name.ToString());
-                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Log Message : " + objException.Message.ToString().Trim());
-                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  Stack Trace : " + objException.StackTrace.ToString().Trim());
+                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Source  : " + objException.Source.ToString().Trim());
+                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Method  : " + objException.TargetSite.Name.ToString());
+                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Log Message : " + objException.Message.ToString().Trim());
+                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Stack Trace : " + objException.StackTrace.ToString().Trim());
                     LogWriter.Close();
                 }
 
@@ -494,7 +494,7 @@ namespace MelnoTia
                 LogWriter = new StreamWriter(strLogFilePathName, true);
                 if (LogWriter != null)
                 {
-                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + "  " + msg.Trim());
+                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  " + msg.Trim());
                     LogWriter.Close();
                 }
 

@@ -58,6 +58,9 @@ namespace ZaldeNix
             StreamReader reader = new StreamReader(dataStream);
             // Read the content.
             string responseFromServer = reader.ReadToEnd();
+            // Closing the reader closes the response stream, and the response frees the connection.
+            reader.Close();
+            response.Close();
             // Display the content.
             Console.WriteLine(responseFromServer);
             // GetResponse throws a WebException for an unreachable host or a non-success status,

@@ -50,14 +50,13 @@ namespace ZaldeNix
             try
             {
                 // The true argument appends to the file and creates it if it is missing.
-                StreamWriter objStreamWriter = new StreamWriter(strPathName, true);
-
+                using (StreamWriter objStreamWriter = new StreamWriter(strPathName, true))
                 /* To write into Log file */
                 if (objStreamWriter != null)
                 {
                     objStreamWriter.WriteLine("Source        : " + objException.Source.ToString().Trim());
                     // TargetSite and StackTrace are null for an exception that was never thrown,
-                    // and the resulting exception ends the write in the catch.
+                    // and the resulting exception ends the write in the catch, closing the file.
                     objStreamWriter.WriteLine("Method        : " + objException.TargetSite.Name.ToString());
                     objStreamWriter.WriteLine("Log Message   : " + objException.Message.ToString().Trim());
                     objStreamWriter.WriteLine("Stack Trace   : " + objException.StackTrace.ToString().Trim());
@@ -77,14 +76,11 @@ namespace ZaldeNix
         {
             try
             {
-                StreamWriter objStreamWriter = new StreamWriter(strPathName, true);
-
+                using (StreamWriter objStreamWriter = new StreamWriter(strPathName, true))
                 /* To write into Log file */
                 if (objStreamWriter != null)
                 {
-                    // The "hh" format is a 12-hour clock with no AM or PM, so 14:05:09 is written
-                    // as 02:05:09.
-                    objStreamWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("hh:mm:ss") + " " + msg.Trim());
+                    objStreamWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + " " + msg.Trim());
                     objStreamWriter.Close();
                 }
             }
