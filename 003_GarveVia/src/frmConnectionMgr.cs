@@ -983,10 +983,6 @@ namespace GarveVia
         {
             try
             {
-                // Empties this round's list first, so this reply set replaces the previous
-                // refresh's controls for the round.
-                CheckandClearArrayList();
-
                 for (int i = 0; i < iDeviceIndex; i++)
                 {
                     if (strDeviceInfo[i].Contains(ESSID_PREFIX))
@@ -1157,8 +1153,8 @@ namespace GarveVia
 
         /// <summary>
         /// Clears the list that the current round, iGetMVCICount 1 to 3, is about to fill. It runs
-        /// only from Add2List, that is, only when the round received replies, so a round with no
-        /// replies keeps the controls from the previous refresh and UpdatePanel shows them again.
+        /// at the start of every round in GetMVCIList, so a round with no replies leaves its list
+        /// empty.
         /// </summary>
         private void CheckandClearArrayList()
         {
@@ -2741,7 +2737,8 @@ namespace GarveVia
         #region AsyncRelease
 
         /// <summary>
-        /// Fire-and-forget release of the device recorded in the settings file. BeginGetResponse
+        /// Fire-and-forget release of the device recorded in the settings file, unless that is the
+        /// device in strDefaultIP, which DirectConnectMVCI has just captured. BeginGetResponse
         /// returns at once, and AsyncReleaseMVCI completes the call on a thread-pool thread.
         /// DirectConnectMVCI calls this before WriteToInf, so the address read here is still the
         /// previously captured device.
@@ -2753,7 +2750,7 @@ namespace GarveVia
                 string strRelStatus = string.Empty;
                 String strDefIP = GetDefaultVCIIP();
 
-                if ((strDefIP != null) && (strDefIP != "0.0.0.0"))
+                if ((strDefIP != null) && (strDefIP != "0.0.0.0") && (strDefIP != strDefaultIP))
                 {
                     string strRequest = "http://" + strDefIP + "/cgi-bin/cgi_interface?REQ=RELEASE_MVCI_ID";
                     logDetails.WriteLogMsg("ReleaseCapture(): " + strRequest);
@@ -2763,7 +2760,7 @@ namespace GarveVia
                 }
                 else //if VCI Device name in inf file is not found write default
                 {
-                    logDetails.WriteLogMsg("strDefIP is null or 0.0.0.0 (AsyncRelease())");
+                    logDetails.WriteLogMsg("strDefIP is null, 0.0.0.0 or the VCI just captured (AsyncRelease())");
                 }
             }
             catch (Exception ex)
@@ -3083,7 +3080,7 @@ namespace GarveVia
         /// <summary>
         /// Connects SelectedMVCI after a double click. On CAPTURED or ALREADY_LOCKED it first
         /// starts an asynchronous release of the device still recorded, unless that is the device
-        /// just captured, then writes the new address
+        /// just captured (AsyncRelease checks), then writes the new address
         /// and serial and launches the dashboard. The order matters: AsyncRelease reads the old
         /// address before WriteToInf replaces it. strTemp returns the capture status to
         /// SetSelectionOnConnect, and Wrong MVCI refreshes the list and reports the device as
@@ -3107,8 +3104,7 @@ namespace GarveVia
                     strTemp = TempCaptureStatus(strDefaultIP);
                     if (strTemp == "CAPTURED" || strTemp == "ALREADY_LOCKED")
                     {
-                        if (GetDefaultVCIIP() != strDefaultIP)
-                            AsyncRelease();
+                        AsyncRelease();
                         WriteToInf(SelectedMVCI.IPAddress);
                         WritePreviousToInf(SelectedMVCI.SerialNumber);
                         btnSelect.Text = lbDisconnect;
