@@ -16,38 +16,35 @@ namespace MVCI_Data_Access_Layer
        #region "To Get MessageDB Data for Helpfile"
         public static DataTable GetDBData(string strLanguage)
         {
-            DataTable dt = new DataTable();
             string strQuery = "SELECT MessageID,ErrorCode,[" + (strLanguage ?? string.Empty).Replace("]", string.Empty) + "],American_English AS AmericanEnglish FROM APP_MESSAGE_DETAILS";
-            return dt = FetchData_DB(strQuery);
+            return FetchData_DB(strQuery);
         }
         public static DataTable GetLanguageDBData(string strLanguage)
         {
-            DataTable dt = new DataTable();
-            string strQuery; ;
+            string strQuery;
             if (strLanguage != null)
             {
                 strQuery = "SELECT LanguageName FROM MAS_LANGUAGES WHERE LanguageID =  '" + strLanguage.Replace("'", "''") + "' ";
-                return dt = FetchData_DB(strQuery);
+                return FetchData_DB(strQuery);
             }
             else
             {
                 strQuery = "SELECT LanguageName FROM MAS_LANGUAGES";
-                return dt = FetchData_DB(strQuery);
+                return FetchData_DB(strQuery);
             }
         }
         public static DataTable GetCanadaLanguageDBData(string strLanguage)
         {
-            DataTable dt = new DataTable();
-            string strQuery; ;
+            string strQuery;
             if (strLanguage != null)
             {
                 strQuery = "SELECT LanguageName FROM MAS_LANGUAGES WHERE Canada_locale =  '" + strLanguage.Replace("'", "''") + "' ";
-                return dt = FetchData_DB(strQuery);
+                return FetchData_DB(strQuery);
             }
             else
             {
                 strQuery = "SELECT LanguageName FROM MAS_LANGUAGES";
-                return dt = FetchData_DB(strQuery);
+                return FetchData_DB(strQuery);
             }
         }
         #endregion
@@ -55,7 +52,7 @@ namespace MVCI_Data_Access_Layer
         #region "Get XML Response from MVCI"
         public static string Request_ResponseMVCI(string strURL)
         {
-            string str;
+            string strResponse;
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(strURL);
             req.ContentType = ConfigurationSettings.AppSettings["HttpContentType"].ToString();
             req.Proxy = null;
@@ -64,44 +61,44 @@ namespace MVCI_Data_Access_Layer
             if (res != null && res.ToString().Trim().Length != 0)
             {
                 StreamReader objStreamRdr = new StreamReader(res.GetResponseStream());
-                str = objStreamRdr.ReadToEnd();
+                strResponse = objStreamRdr.ReadToEnd();
                 objStreamRdr.Close();
                 res.Close();
                 //Removing additional characters from the response
-                str = str.Remove(0, 24);
-                            }
+                strResponse = strResponse.Remove(0, 24);
+            }
             else
                 return string.Empty;
 
-            return (str);
+            return (strResponse);
         }
         #endregion
 
         public static string GetRegPath()
         {
-            string strClsPath = strRegpath;
+            string strInstallPath = strRegpath;
             RegistryKey rk = null;
             try
             {
                 rk = Registry.LocalMachine.CreateSubKey(strRegpath);
                 if (rk != null)
                 {
-                    string strclsid = rk.GetValue("FunctionLibrary").ToString();
-                    int indexofmrvAm0200 = strclsid.IndexOf("PelnoRio0201.dll");
-                    strclsid = strclsid.Remove(indexofmrvAm0200); // removing the dllname from CLSID path to create connection to database
-                    strClsPath = strclsid + "\\";
+                    string strFunctionLibrary = rk.GetValue("FunctionLibrary").ToString();
+                    int indexofDllName = strFunctionLibrary.IndexOf("PelnoRio0201.dll");
+                    strFunctionLibrary = strFunctionLibrary.Remove(indexofDllName); // removing the dllname from the FunctionLibrary path to create connection to database
+                    strInstallPath = strFunctionLibrary + "\\";
                 }
                 else
                 {
-                    strClsPath = strAllPath;
+                    strInstallPath = strAllPath;
                 }
             }
             catch (Exception)
             {
-                strClsPath = strAllPath;
-                return strClsPath;
+                strInstallPath = strAllPath;
+                return strInstallPath;
             }
-            return strClsPath;
+            return strInstallPath;
         }
 
         public static DataTable FetchData_DB(string strQuery)
@@ -114,9 +111,9 @@ namespace MVCI_Data_Access_Layer
             da.SelectCommand.Connection.Open();
             da.SelectCommand.ExecuteNonQuery();
             da.SelectCommand.Connection.Close();
-            DataTable dtskillGridXMLData = new DataTable();
-            da.Fill(dtskillGridXMLData);
-            return dtskillGridXMLData;
+            DataTable dtData = new DataTable();
+            da.Fill(dtData);
+            return dtData;
         }
     }
 }
