@@ -179,14 +179,14 @@ namespace PelnoRio_Logic_Layer
             set { PelnoRio_Data_Process.strChannel = value; }
         }
 
-        private static bool strIsAdvanceloaded;
+        private static bool bIsAdvanceloaded;
         /// <summary>
         /// Gets or sets whether Advance Screen was shown
         /// </summary>
         public static bool IsAdvanceloaded
         {
-            get { return PelnoRio_Data_Process.strIsAdvanceloaded; }
-            set { PelnoRio_Data_Process.strIsAdvanceloaded = value; }
+            get { return PelnoRio_Data_Process.bIsAdvanceloaded; }
+            set { PelnoRio_Data_Process.bIsAdvanceloaded = value; }
         }
 
         private static string strDefaultStartupMode;
@@ -329,40 +329,40 @@ namespace PelnoRio_Logic_Layer
                                 }
                                 if (strElement == "NetworkName")
                                 {
-                                    szNetworkName = arrProfiles[i, j].ToString();
-                                    strParams[1] = "\"" + HttpUtility.UrlEncode(arrProfiles[i, j].ToString()) + "\"";
+                                    szNetworkName = arrProfiles[i, j];
+                                    strParams[1] = "\"" + HttpUtility.UrlEncode(arrProfiles[i, j]) + "\"";
                                 }
                                 else if (strElement == "NetworkAuthentication")
-                                    strParams[2] = arrProfiles[i, j].ToString();
+                                    strParams[2] = arrProfiles[i, j];
                                 else if (strElement == "DataEncryption")
                                 {
-                                    if (arrProfiles[i, j].ToString() == "Disabled")
+                                    if (arrProfiles[i, j] == "Disabled")
                                     {
                                         strParams[3] = "NONE";
                                         blnProfEncyExist = true;
                                     }
                                     else
                                     {
-                                        strParams[3] = arrProfiles[i, j].ToString();
+                                        strParams[3] = arrProfiles[i, j];
                                         blnProfEncyExist = true;
                                     }
                                     break;
                                 }
                                 else if (strElement == "NetworkKey")
                                 {
-                                    szNetworkKey = arrProfiles[i, j].ToString();
-                                    strParams[4] = "\"" + HttpUtility.UrlEncode(arrProfiles[i, j].ToString()) + "\"";
+                                    szNetworkKey = arrProfiles[i, j];
+                                    strParams[4] = "\"" + HttpUtility.UrlEncode(arrProfiles[i, j]) + "\"";
                                 }
                             }
                             else
                             {
-                                if (arrProfiles[i, j].ToString() == "ExistingProfiles" ||
-                                    arrProfiles[i, j].ToString() == "NetworkName" ||
-                                    arrProfiles[i, j].ToString() == "NetworkKey" ||
-                                    arrProfiles[i, j].ToString() == "NetworkAuthentication" ||
-                                    arrProfiles[i, j].ToString() == "DataEncryption")
+                                if (arrProfiles[i, j] == "ExistingProfiles" ||
+                                    arrProfiles[i, j] == "NetworkName" ||
+                                    arrProfiles[i, j] == "NetworkKey" ||
+                                    arrProfiles[i, j] == "NetworkAuthentication" ||
+                                    arrProfiles[i, j] == "DataEncryption")
                                 {
-                                    strElement = arrProfiles[i, j].ToString();
+                                    strElement = arrProfiles[i, j];
                                 }
                             }
                         }
@@ -372,7 +372,7 @@ namespace PelnoRio_Logic_Layer
                 }
 
                 PelnoRio_ErrorLog.WriteLogMsg("CurrentScreenID : " + CurrentScreenID);
-                if (CurrentScreenID == 3)
+                if (CurrentScreenID == (int)PelnoRio_Constants.MVCI_SCREEN_ID.WizardInfra)
                 {
                     strParams[0] = "Infrastructure";
                     strParams[5] = "NONE";
@@ -384,7 +384,7 @@ namespace PelnoRio_Logic_Layer
                     strParams[8] = SubnetMask;
 
                 }
-                else if (CurrentScreenID == 4)
+                else if (CurrentScreenID == (int)PelnoRio_Constants.MVCI_SCREEN_ID.SubWizardAdhoc)
                 {
                     strParams[0] = "Adhoc";
                     strParams[5] = Channel;
@@ -400,8 +400,8 @@ namespace PelnoRio_Logic_Layer
                 PelnoRio_CreateConfFile.CreateFile(szNetworkName, strParams[0], szNetworkName, strParams[2], strParams[3], encNetworkKey, ChannelText, "NONE",
                                                 strParams[6], strParams[7], strParams[8]);
 
-                PelnoRio_Common objMWC = new PelnoRio_Common();
-                String szPingResult = objMWC.Ping_usbip_ethernet();
+                PelnoRio_Common objCommon = new PelnoRio_Common();
+                String szPingResult = objCommon.Ping_usbip_ethernet();
                 
                 if (szPingResult == "Success")
                 {                   

@@ -37,44 +37,44 @@ namespace PelnoRio_Logic_Layer
                 XmlDocument doc = new XmlDocument();
                 
                 //create XML declaration content
-                XmlNode d1 = doc.CreateXmlDeclaration("1.0", "UTF-8", null);
+                XmlNode xmlDeclaration = doc.CreateXmlDeclaration("1.0", "UTF-8", null);
                 
                 //append contents
-                doc.AppendChild(d1);
-                XmlNode n1 = doc.CreateElement(strStartelement);
-                doc.AppendChild(n1);
-                XmlNode n2 = doc.CreateElement(strNetworktype);
+                doc.AppendChild(xmlDeclaration);
+                XmlNode wifiNode = doc.CreateElement(strStartelement);
+                doc.AppendChild(wifiNode);
+                XmlNode networkTypeNode = doc.CreateElement(strNetworktype);
 
                 //Append type of connection - Infra or Adhoc
-                n2.AppendChild(doc.CreateTextNode(type));
-                n1.AppendChild(n2);
-                XmlNode n3 = doc.CreateElement(strelementssid);
-                n3.AppendChild(doc.CreateTextNode(Ssid));
-                n1.AppendChild(n3);
-                XmlNode n4 = doc.CreateElement(strElementauth);
-                n4.AppendChild(doc.CreateTextNode(athen));
-                n1.AppendChild(n4);
-                XmlNode n5 = doc.CreateElement(strElementenc);
-                n5.AppendChild(doc.CreateTextNode(encry));
-                n1.AppendChild(n5);
-                XmlNode n6 = doc.CreateElement(strElementkey);
-                n6.AppendChild(doc.CreateTextNode(key));
-                n1.AppendChild(n6);
-                XmlNode n7 = doc.CreateElement(strElementchannel);
-                n7.AppendChild(doc.CreateTextNode(channel));
-                n1.AppendChild(n7);
-                XmlNode n8 = doc.CreateElement(strElementcolor);
-                n8.AppendChild(doc.CreateTextNode(color));
-                n1.AppendChild(n8);
-                XmlNode n9 = doc.CreateElement(strElementisconfigured);
-                n9.AppendChild(doc.CreateTextNode(isautoconfigured));
-                n1.AppendChild(n9);
-                XmlNode n10 = doc.CreateElement(strElementipaddress);
-                n10.AppendChild(doc.CreateTextNode(ipaddress));
-                n1.AppendChild(n10);
-                XmlNode n11 = doc.CreateElement(strElementsubnetmask);
-                n11.AppendChild(doc.CreateTextNode(subnetmask));
-                n1.AppendChild(n11);
+                networkTypeNode.AppendChild(doc.CreateTextNode(type));
+                wifiNode.AppendChild(networkTypeNode);
+                XmlNode ssidNode = doc.CreateElement(strelementssid);
+                ssidNode.AppendChild(doc.CreateTextNode(Ssid));
+                wifiNode.AppendChild(ssidNode);
+                XmlNode authNode = doc.CreateElement(strElementauth);
+                authNode.AppendChild(doc.CreateTextNode(athen));
+                wifiNode.AppendChild(authNode);
+                XmlNode encNode = doc.CreateElement(strElementenc);
+                encNode.AppendChild(doc.CreateTextNode(encry));
+                wifiNode.AppendChild(encNode);
+                XmlNode keyNode = doc.CreateElement(strElementkey);
+                keyNode.AppendChild(doc.CreateTextNode(key));
+                wifiNode.AppendChild(keyNode);
+                XmlNode channelNode = doc.CreateElement(strElementchannel);
+                channelNode.AppendChild(doc.CreateTextNode(channel));
+                wifiNode.AppendChild(channelNode);
+                XmlNode colorNode = doc.CreateElement(strElementcolor);
+                colorNode.AppendChild(doc.CreateTextNode(color));
+                wifiNode.AppendChild(colorNode);
+                XmlNode autoConfigureNode = doc.CreateElement(strElementisconfigured);
+                autoConfigureNode.AppendChild(doc.CreateTextNode(isautoconfigured));
+                wifiNode.AppendChild(autoConfigureNode);
+                XmlNode ipAddressNode = doc.CreateElement(strElementipaddress);
+                ipAddressNode.AppendChild(doc.CreateTextNode(ipaddress));
+                wifiNode.AppendChild(ipAddressNode);
+                XmlNode subnetMaskNode = doc.CreateElement(strElementsubnetmask);
+                subnetMaskNode.AppendChild(doc.CreateTextNode(subnetmask));
+                wifiNode.AppendChild(subnetMaskNode);
 
                 filename = filename.Replace(@"\", "#");
                 filename = filename.Replace(@"/", "#");
@@ -87,7 +87,7 @@ namespace PelnoRio_Logic_Layer
                 filename = filename.Replace(@">", "#");
 
                 //save in xml
-                doc.Save(@strProfileDir + "\\" + filename + "_" + type + ".xml");
+                doc.Save(strProfileDir + "\\" + filename + "_" + type + ".xml");
             }
             catch (Exception e)
             {

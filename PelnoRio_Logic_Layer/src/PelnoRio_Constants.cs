@@ -11,7 +11,7 @@ namespace PelnoRio_Logic_Layer
         public const string MinimumFirmwareVersion = "1.0.0";
 
         /// <summary>
-        /// Screen ids of the wizard pages; InsertDetails_MVCI compares CurrentScreenID with 3 and 4.
+        /// Screen ids of the wizard pages, which InsertDetails_MVCI compares CurrentScreenID with.
         /// </summary>
         public enum MVCI_SCREEN_ID { WizardInfra = 3, SubWizardAdhoc = 4 }
 
