@@ -47,10 +47,10 @@ namespace GarveVia
                 using (StreamWriter objWriter = new StreamWriter(strPathName, true))
                 if (objWriter != null)
                 {
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Source  : " + objException.Source.ToString().Trim());
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Method  : " + objException.TargetSite.Name.ToString());
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Log Message : " + objException.Message.ToString().Trim());
-                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Stack Trace : " + objException.StackTrace.ToString().Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Source  : " + objException.Source.Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Method  : " + objException.TargetSite.Name);
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Log Message : " + objException.Message.Trim());
+                    objWriter.WriteLine(DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Stack Trace : " + objException.StackTrace.Trim());
                     objWriter.Close();
                 }
             }

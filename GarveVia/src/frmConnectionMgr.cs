@@ -216,8 +216,8 @@ namespace GarveVia
             InitializeComponent();
             // GetRegPath also sets the static strRegMVCIPath; the log file is placed in the
             // install folder it returns.
-            logDetails.CreateFile(GetRegPath() + "\\GarveVia.log");            
-            logDetails.WriteLogMsg("Release Version  :" + Application.ProductVersion.ToString());
+            logDetails.CreateFile(GetRegPath() + Constants.strLogPathName);            
+            logDetails.WriteLogMsg("Release Version  :" + Application.ProductVersion);
             String strOSName = GetOSVersion();
             logDetails.WriteLogMsg("OS Version  :" + strOSName);
             // Must run before the CANADA test and before blnIsLornerenCanada is computed, since
@@ -483,7 +483,7 @@ namespace GarveVia
                 iPollTimeOut = Convert.ToInt32(System.Configuration.ConfigurationSettings.AppSettings["PollTimeout"]);                
                 iBroadCastAttempts = Convert.ToInt32(System.Configuration.ConfigurationSettings.AppSettings["BroadCastAttempts"]);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // A non-numeric value lands here. Only the poll timeout is reset; the attempt
                 // count keeps what it held, and the check below still bounds it.
@@ -668,7 +668,6 @@ namespace GarveVia
 
                 foreach (WlanClient.WlanInterface wlanInterface in wlanClient.Interfaces)
                 {
-                    Wlan.WlanAvailableNetwork[] networks = wlanInterface.GetAvailableNetworkList(0);
                     intCount = wlanInterface.GetAvailableNetworkList(0).Length;
                 }
                 wlanClient.Close();
@@ -908,10 +907,10 @@ namespace GarveVia
                         // at the first connected or available one.
                         if (ctrl.Name.Contains("VCI"))
                         {
-                            if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected ||
-                                    ((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbAvailable)
+                            if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected ||
+                                    ((MVCIControl)ctrl).lblMVCIStatus.Text == lbAvailable)
                             {
-                                if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected)
+                                if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected)
                                 {
                                     btnSelect.Text = lbDisconnect;
                                 }
@@ -927,7 +926,7 @@ namespace GarveVia
                                 btnSelect.Enabled = true;
                                 if (!blnIsLornerenCanada)
                                 {
-                                    if (((MVCIControl)(object)ctrl).lblDefault.Text == "*")
+                                    if (((MVCIControl)ctrl).lblDefault.Text == "*")
                                     {
                                         btnDefault.Text = lbReleaseDefault;
                                     }
@@ -1014,9 +1013,8 @@ namespace GarveVia
                                     // control's position is based on.
                                     strIpFound[iMVCIcount] = strIP[i];
                                     string strtemp = strDeviceInfo[i];
-                                    // Second field is the SSID; Substring(0) returns the whole
-                                    // field.
-                                    string strFoundSSID = strtemp.Split(',')[1].Substring(0);
+                                    // Second field is the SSID.
+                                    string strFoundSSID = strtemp.Split(',')[1];
                                     if (strFoundSSID.Contains(ESSID_PREFIX))
                                     {
                                         MVCIDetails mdetails = new MVCIDetails();
@@ -1095,7 +1093,7 @@ namespace GarveVia
                                 // current value of col.
                                 strIpFound[iMVCIcount] = strIP[i];
                                 string strtemp = strDeviceInfo[i];
-                                string strFoundSSID = strtemp.Split(',')[1].Substring(0);
+                                string strFoundSSID = strtemp.Split(',')[1];
                                 if (strFoundSSID.Contains(ESSID_PREFIX))
                                 {
                                     MVCIDetails mdetails = new MVCIDetails();
@@ -1329,13 +1327,13 @@ namespace GarveVia
 
         private void CheckSetDestination(StringBuilder buffer, int chars, string strIniSetup, String strSetupKey)
         {
-            if (GetPrivateProfileString(strIniSetup, strSetupKey, "", buffer, chars, GetRegPath() + "\\\\Destinfo.ini") != 0)
+            if (GetPrivateProfileString(strIniSetup, strSetupKey, "", buffer, chars, GetRegPath() + Constants.strDestinationName) != 0)
             {
                 strSetuptype = buffer.ToString().ToUpper().Trim();
             }
             else
             {
-                WritePrivateProfileString(strIniSetup, strSetupKey, "GLOBAL", GetRegPath() + "\\\\Destinfo.ini");
+                WritePrivateProfileString(strIniSetup, strSetupKey, "GLOBAL", GetRegPath() + Constants.strDestinationName);
                 strSetuptype = "GLOBAL";
             }
         }
@@ -1404,13 +1402,13 @@ namespace GarveVia
                 // Casting to byte keeps the low 8 bits of the inverted value; for example, ~240
                 // becomes 15.
                 c = (byte)(~Convert.ToInt32(t[3]));
-                int asd = IP | c;
-                e = asd.ToString();
+                int iLastOctet = IP | c;
+                e = iLastOctet.ToString();
                 string strBroadCast = a + "." + b + "." + d + "." + e;
                 logDetails.WriteLogMsg(("Broadcasting IP: " + strBroadCast));
                 return strBroadCast;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 logDetails.WriteLogMsg("Broadcasting IP: 255.255.255.255");
                 return "255.255.255.255";
@@ -1692,7 +1690,6 @@ namespace GarveVia
                         {
                             string strAvailability = network.flags.ToString();
                             string strNetworkType = network.dot11BssType.ToString();
-                            string strSecurityType = network.dot11DefaultCipherAlgorithm.ToString();
                             // flags.ToString() on the flag enum gives Connected or Connected,
                             // HasProfile. A network with any other combination of flags is not
                             // matched.
@@ -1723,7 +1720,6 @@ namespace GarveVia
                               (network.dot11DefaultCipherAlgorithm == Wlan.Dot11CipherAlgorithm.CCMP))
                             {
                                 string strAvailability = network.flags.ToString();
-                                string strSecurityType = network.dot11DefaultCipherAlgorithm.ToString();
                                 if ((strAvailability == "Connected, HasProfile") || (strAvailability == "Connected"))
                                 {
 
@@ -1851,7 +1847,7 @@ namespace GarveVia
             try
             {
                 strINFPath = GetRegPath();
-                strINFPath += "ZenmevexAmvci.inf";
+                strINFPath += Constants.strInfFileName;
             }
             catch (Exception exc)
             {
@@ -1868,8 +1864,7 @@ namespace GarveVia
         /// </summary>
         public string Is64bit()
         {
-            string val = getOSArchitecture().ToString();
-            return (val);
+            return getOSArchitecture().ToString();
         }
         #endregion
         #region getOSArchitecture
@@ -1900,7 +1895,7 @@ namespace GarveVia
             {
                 // CreateSubKey needs write access to HKEY_LOCAL_MACHINE. When access is denied it
                 // throws, and the fixed path is used.
-                rk = Registry.LocalMachine.CreateSubKey("SOFTWARE\\PassThruSupport.04.04\\MidRangeVCI-AftermarketJ2534");
+                rk = Registry.LocalMachine.CreateSubKey(Constants.strRegpath);
 
                 using (rk)
                 if (rk != null)
@@ -1949,7 +1944,7 @@ namespace GarveVia
                         {
                             char[] delimiter = { '=' };
                             string[] strWhole = line.Split(delimiter);
-                            string strtemp = strWhole[1].Substring(0);
+                            string strtemp = strWhole[1];
                             // Only the part before the first colon is kept, so a value without a
                             // colon is returned whole.
                             strDefIP = strtemp.Split(':')[0].ToString();
@@ -1989,7 +1984,7 @@ namespace GarveVia
                         {
                             char[] delimiter = { '=' };
                             string[] strWhole = line.Split(delimiter);
-                            string strtemp = strWhole[1].Substring(0);
+                            string strtemp = strWhole[1];
                             strPreMVCISerail = strtemp.Split(':')[0].ToString();
                         }
                     }
@@ -2023,7 +2018,7 @@ namespace GarveVia
                         {
                             char[] delimiter = { '=' };
                             string[] strWhole = line.Split(delimiter);
-                            string strtemp = strWhole[1].Substring(0);
+                            string strtemp = strWhole[1];
                             strDefIP = strtemp.Split(':')[0].ToString();
                         }
                     }
@@ -2075,7 +2070,7 @@ namespace GarveVia
                             {
                                 if (SelectedMVCI.IPAddress != GetDefaultVCIIP())
                                 {
-                                    if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected)
+                                    if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected)
                                     {
                                         ReleaseCapture();
                                     }
@@ -2103,22 +2098,22 @@ namespace GarveVia
                                 // Either the selected (Fixed3D) available control becomes
                                 // connected and its serial is saved as previous, or an unselected
                                 // connected control becomes available.
-                                if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbAvailable)
+                                if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbAvailable)
                                 {
-                                    if (((MVCIControl)(object)ctrl).BorderStyle == BorderStyle.Fixed3D)
+                                    if (((MVCIControl)ctrl).BorderStyle == BorderStyle.Fixed3D)
                                     {
-                                        ((MVCIControl)(object)ctrl).lblMVCIStatus.Text = lbConnected;
-                                        WritePreviousToInf(((MVCIControl)(object)ctrl).lblSerialNumber.Text);
+                                        ((MVCIControl)ctrl).lblMVCIStatus.Text = lbConnected;
+                                        WritePreviousToInf(((MVCIControl)ctrl).lblSerialNumber.Text);
                                         btnSelect.Text = lbDisconnect;
-                                        ((MVCIControl)(object)ctrl).status = lbConnected;
+                                        ((MVCIControl)ctrl).status = lbConnected;
                                         break;
                                     }
                                 }
-                                else if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected && ((MVCIControl)(object)ctrl).BorderStyle == BorderStyle.FixedSingle)
+                                else if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected && ((MVCIControl)ctrl).BorderStyle == BorderStyle.FixedSingle)
                                 {
-                                    ((MVCIControl)(object)ctrl).lblMVCIStatus.Text = lbAvailable;
+                                    ((MVCIControl)ctrl).lblMVCIStatus.Text = lbAvailable;
                                     btnSelect.Text = lbSelect;
-                                    ((MVCIControl)(object)ctrl).status = lbAvailable;
+                                    ((MVCIControl)ctrl).status = lbAvailable;
                                     break;
                                 }
 
@@ -2127,7 +2122,7 @@ namespace GarveVia
                         string strDashBoardPath = GetRegPath();
                         // The dashboard is started without waiting for it, from the install folder
                         // read from the registry.
-                        Process process = Process.Start(strDashBoardPath + "//PelnoRioDashboard.exe");
+                        Process.Start(strDashBoardPath + "//PelnoRioDashboard.exe");
                         logDetails.WriteLogMsg("CAPTURED : Successful to connect");
                         #endregion Locked, capture
                     }
@@ -2168,17 +2163,17 @@ namespace GarveVia
         /// </summary>
         private void SetSelectionOnConnect(object sender, EventArgs e)
         {
-            string strtemp = string.Empty;
+            string strCaptureStatus = string.Empty;
             try
             {
                 foreach (Control ctrl in panel1.Controls)
                 {
                     // Casts every panel child to MVCIControl, so the panel must hold only
                     // MVCIControls.
-                    if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected)
+                    if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected)
                     {
-                        ((MVCIControl)(object)ctrl).lblMVCIStatus.Text = lbAvailable;
-                        ((MVCIControl)(object)ctrl).Refresh();
+                        ((MVCIControl)ctrl).lblMVCIStatus.Text = lbAvailable;
+                        ((MVCIControl)ctrl).Refresh();
                     }
                 }
                 // After the reset above, an entry that was connected now also reads Available, so
@@ -2186,8 +2181,8 @@ namespace GarveVia
                 if (((MVCIControl)sender).lblMVCIStatus.Text == lbAvailable)
                 {
                     ((MVCIControl)sender).status = lbConnected;
-                    DirectConnectMVCI(((MVCIControl)sender), ref strtemp);
-                    if (strtemp == "CAPTURED" || strtemp == "ALREADY_LOCKED")
+                    DirectConnectMVCI(((MVCIControl)sender), ref strCaptureStatus);
+                    if (strCaptureStatus == "CAPTURED" || strCaptureStatus == "ALREADY_LOCKED")
                     {
                         ((MVCIControl)sender).lblMVCIStatus.Text = lbConnected;
                         ((MVCIControl)sender).Refresh();
@@ -2232,14 +2227,14 @@ namespace GarveVia
                 {
                     if (ctrl.Name.Contains("VCI"))
                     {
-                        if (((MVCIControl)(object)ctrl).BorderStyle == BorderStyle.Fixed3D)
+                        if (((MVCIControl)ctrl).BorderStyle == BorderStyle.Fixed3D)
                         {
-                            ((MVCIControl)(object)ctrl).BorderStyle = BorderStyle.FixedSingle;
-                            ((MVCIControl)(object)ctrl).BackColor = Control.DefaultBackColor;
+                            ((MVCIControl)ctrl).BorderStyle = BorderStyle.FixedSingle;
+                            ((MVCIControl)ctrl).BackColor = Control.DefaultBackColor;
                         }
                         else
                         {
-                            ((MVCIControl)(object)ctrl).BorderStyle = BorderStyle.FixedSingle;
+                            ((MVCIControl)ctrl).BorderStyle = BorderStyle.FixedSingle;
                         }
                     }
                 }
@@ -2350,7 +2345,7 @@ namespace GarveVia
                 foreach (char c in asciiString)
                 {
                     int tmp = c;
-                    hexString += String.Format("{0:x2}", (uint)System.Convert.ToUInt32(tmp.ToString()));
+                    hexString += String.Format("{0:x2}", System.Convert.ToUInt32(tmp.ToString()));
                 }
             }
             catch (Exception ex)
@@ -2375,9 +2370,9 @@ namespace GarveVia
             try
             {
                 string strPath = GetInfPath();
-                if(strPrevVCI.Contains("VCI"))
+                if(strPrevVCI.Contains(Constants.strVCI))
                 {
-                    strPrevVCI = "RENTADEX-"+strPrevVCI;
+                    strPrevVCI = Constants.strRENTADEX+strPrevVCI;
                 }
                 if (File.Exists(strPath))
                 {
@@ -2390,7 +2385,7 @@ namespace GarveVia
                         {
                             char[] delimiter = { '=' };
                             string[] strWhole = line.Split(delimiter);
-                            string strtemp = strWhole[1].Substring(0);
+                            string strtemp = strWhole[1];
                             // Replace swaps key=old for key=new within the line; for example,
                             // Previous_VCI_Wireless=No becomes Previous_VCI_Wireless followed by =
                             // and the prefixed serial.
@@ -2409,9 +2404,9 @@ namespace GarveVia
                     // Template holding every key the readers look for, with Default and Previous
                     // set to No and the captured address set to 0.0.0.0.
                     string[] strText = { "DebugEnable=0", "Address_USB=172.19.253.19:7070", "Address_Wireless=0.0.0.0:7070", "Address_Wireless_VCI_AP=0.0.0.0:7070", "Address_Ethernet=172.19.250.11:7070", "Default_VCI_Wireless=No", "Previous_VCI_Wireless=No" };
-                    FileStream strCreate = new FileStream(strPath, FileMode.Create, FileAccess.ReadWrite);
-                    strCreate.Close();
-                    strCreate.Dispose();
+                    FileStream fsCreate = new FileStream(strPath, FileMode.Create, FileAccess.ReadWrite);
+                    fsCreate.Close();
+                    fsCreate.Dispose();
                     File.WriteAllLines(strPath, strText);
                     logDetails.WriteLogMsg("Inf file does not exist");
                 }
@@ -2442,7 +2437,7 @@ namespace GarveVia
                         {
                             char[] delimiter = { '=' };
                             string[] strWhole = line.Split(delimiter);
-                            string strtemp = strWhole[1].Substring(0);
+                            string strtemp = strWhole[1];
                             Line = line.Replace("Address_Wireless_VCI_AP=" + strtemp, "Address_Wireless_VCI_AP=" + strVCI + ":7070");
                             objStrBuilder.Append(Line + "\r\n");
                         }
@@ -2456,9 +2451,9 @@ namespace GarveVia
                 else
                 {
                     string[] strText = { "DebugEnable=0", "Address_USB=172.19.253.19:7070", "Address_Wireless=0.0.0.0:7070", "Address_Wireless_VCI_AP=" + strVCI + ":7070", "Address_Ethernet=172.19.250.19:7070", "Default_VCI_Wireless=No", "Previous_VCI_Wireless=No" };
-                    FileStream strCreate = new FileStream(strPath, FileMode.Create, FileAccess.ReadWrite);
-                    strCreate.Close();
-                    strCreate.Dispose();
+                    FileStream fsCreate = new FileStream(strPath, FileMode.Create, FileAccess.ReadWrite);
+                    fsCreate.Close();
+                    fsCreate.Dispose();
                     File.WriteAllLines(strPath, strText);
                     logDetails.WriteLogMsg("Inf file does not exist");
                 }
@@ -2483,9 +2478,9 @@ namespace GarveVia
             try
             {
                 string strPath = GetInfPath();
-                if (strVCISerialNo.Contains("VCI"))
+                if (strVCISerialNo.Contains(Constants.strVCI))
                 {
-                    strVCISerialNo = "RENTADEX-" + strVCISerialNo;
+                    strVCISerialNo = Constants.strRENTADEX + strVCISerialNo;
                 }
                 if (File.Exists(strPath))
                 {
@@ -2498,7 +2493,7 @@ namespace GarveVia
                         {
                             char[] delimiter = { '=' };
                             string[] strWhole = line.Split(delimiter);
-                            string strtemp = strWhole[1].Substring(0);
+                            string strtemp = strWhole[1];
                             Line = line.Replace("Default_VCI_Wireless=" + strtemp, "Default_VCI_Wireless=" + strVCISerialNo);
                             objStrBuilder.Append(Line + "\r\n");
                         }
@@ -2512,9 +2507,9 @@ namespace GarveVia
                 else
                 {
                     string[] strText = { "DebugEnable=0", "Address_USB=172.19.251.11:7070", "Address_Wireless=0.0.0.0:7070", "Address_Wireless_VCI_AP=0.0.0.0:7070", "Address_Ethernet=172.19.250.11:7070", "Default_VCI_Wireless=No", "Previous_VCI_Wireless=No" };
-                    FileStream strCreate = new FileStream(strPath, FileMode.Create, FileAccess.ReadWrite);
-                    strCreate.Close();
-                    strCreate.Dispose();
+                    FileStream fsCreate = new FileStream(strPath, FileMode.Create, FileAccess.ReadWrite);
+                    fsCreate.Close();
+                    fsCreate.Dispose();
                     File.WriteAllLines(strPath, strText);
                     logDetails.WriteLogMsg("Inf file does not exist");
                 }
@@ -2664,9 +2659,9 @@ namespace GarveVia
                                 {
                                     if (ctrl.Name.Contains("VCI"))
                                     {
-                                        if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected)
+                                        if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected)
                                         {
-                                            ((MVCIControl)(object)ctrl).lblMVCIStatus.Text =lbAvailable;
+                                            ((MVCIControl)ctrl).lblMVCIStatus.Text =lbAvailable;
                                             btnSelect.Text = lbSelect;
                                         }
                                     }
@@ -2694,9 +2689,9 @@ namespace GarveVia
                         {
                             if (ctrl.Name.Contains("VCI"))
                             {
-                                if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected)
+                                if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected)
                                 {
-                                    ((MVCIControl)(object)ctrl).lblMVCIStatus.Text = lbAvailable;
+                                    ((MVCIControl)ctrl).lblMVCIStatus.Text = lbAvailable;
                                     btnSelect.Text = lbSelect;
                                 }
                             }
@@ -2927,14 +2922,13 @@ namespace GarveVia
         {
             try
             {               
-                int bConnected = 0;
-                int bpriority = 0;
+                int iConnected = 0;
+                int iPriority = 0;
                 bool bDefaultPriority = false;
                 bool bOnlyDefault = false;
                 for (int i = 0; i < arrPanel.Count; i++)
                 {
                     MVCIControl control = (MVCIControl)arrPanel[i];
-                    MVCIControl control2 = (MVCIControl)arrPanel[i];
                     if (control.lblMVCIStatus.Text == lbConnected)
                     {
                         // The star check compares the unstripped label with the stored default,
@@ -2943,43 +2937,40 @@ namespace GarveVia
                         {
                             control.lblDefault.Text = "*";
                         }
-                        control2 = control;
                         // The prefix is removed only for display, after every comparison on this
-                        // control is done; control2 is the same object as control.
-                        String s = control.lblSerialNumber.Text.Replace("RENTADEX-", "");
-                        control2.lblSerialNumber.Text = control2.serialNumber = s;
-                        panel1.Controls.Add(control2);
-                        bConnected = 1;
+                        // control is done.
+                        String s = control.lblSerialNumber.Text.Replace(Constants.strRENTADEX, "");
+                        control.lblSerialNumber.Text = control.serialNumber = s;
+                        panel1.Controls.Add(control);
+                        iConnected = 1;
                         btnSelect.Text = lbDisconnect;
                         btnSelect.Enabled = true;
-                        SetSelectionStyle((MVCIControl)(object)panel1.Controls[0]);
+                        SetSelectionStyle((MVCIControl)panel1.Controls[0]);
                         // Only one connected device is placed. Any other control labelled
                         // connected is not added by the later loops, which look only for available
                         // and not-available labels.
                         break;
                     }
                 }
-                if (bConnected == 0)
+                if (iConnected == 0)
                 {
                     for (int i = 0; i < arrPanel.Count; i++)
                     {
                         MVCIControl control = (MVCIControl)arrPanel[i];
-                        MVCIControl control2 = (MVCIControl)arrPanel[i];
                         if (control.lblMVCIStatus.Text == lbAvailable && control.lblSerialNumber.Text.Equals(strPrevious))
                         {
                             if (control != null && control.lblSerialNumber.Text.Equals(strDefMVCISerailNo) && !blnIsLornerenCanada)
                             {
                                 control.lblDefault.Text = "*";
                             }
-                            control2 = control;
-                            String s = control.lblSerialNumber.Text.Replace("RENTADEX-", "");
-                            control2.lblSerialNumber.Text = control2.serialNumber = s;
-                            panel1.Controls.Add(control2);
-                            // panel1.Controls[bpriority] is the control just added, because the
-                            // panel holds exactly bpriority controls before this add.
-                            SetSelectionStyle((MVCIControl)(object)panel1.Controls[bpriority]);
+                            String s = control.lblSerialNumber.Text.Replace(Constants.strRENTADEX, "");
+                            control.lblSerialNumber.Text = control.serialNumber = s;
+                            panel1.Controls.Add(control);
+                            // panel1.Controls[iPriority] is the control just added, because the
+                            // panel holds exactly iPriority controls before this add.
+                            SetSelectionStyle((MVCIControl)panel1.Controls[iPriority]);
                             bDefaultPriority = true;
-                            bpriority++;
+                            iPriority++;
                             break;
                         }
                     }
@@ -2988,7 +2979,6 @@ namespace GarveVia
                 for (int i = 0; i < arrPanel.Count; i++)
                 {
                     MVCIControl control = (MVCIControl)arrPanel[i];
-                    MVCIControl control2 = (MVCIControl)arrPanel[i];
                     if (control.lblMVCIStatus.Text == lbAvailable && !control.lblSerialNumber.Text.Equals(strPrevious))
                     {
 
@@ -2997,11 +2987,10 @@ namespace GarveVia
                             control.lblDefault.Text = "*";
                             bOnlyDefault = true;
                         }
-                        control2 = control;
-                        String s = control.lblSerialNumber.Text.Replace("RENTADEX-", "");
-                        control2.lblSerialNumber.Text = control2.serialNumber = s;
-                        panel1.Controls.Add(control2);
-                        if (bConnected != 1)
+                        String s = control.lblSerialNumber.Text.Replace(Constants.strRENTADEX, "");
+                        control.lblSerialNumber.Text = control.serialNumber = s;
+                        panel1.Controls.Add(control);
+                        if (iConnected != 1)
                         {
                             // Without a connected device, the first available device is selected
                             // unless the previous device already was. Reaching the starred default
@@ -3009,7 +2998,7 @@ namespace GarveVia
                             // was selected.
                             if (bDefaultPriority == false || bOnlyDefault)
                             {
-                                SetSelectionStyle((MVCIControl)(object)panel1.Controls[bpriority]);
+                                SetSelectionStyle((MVCIControl)panel1.Controls[iPriority]);
                                 bDefaultPriority = true;
                                 bOnlyDefault = false;
                             }
@@ -3017,14 +3006,14 @@ namespace GarveVia
                         btnSelect.Text = lbSelect;
                         btnSelect.Enabled = true;
 
-                        bpriority++;
+                        iPriority++;
                     }
                 }
                 if (!blnIsLornerenCanada)
                 {
                     // Default is enabled once at least one available device has been placed or one
                     // device is connected.
-                    if (bpriority > 0 || bConnected == 1)
+                    if (iPriority > 0 || iConnected == 1)
                     {
                         btnDefault.Enabled = true;
                     }
@@ -3033,7 +3022,6 @@ namespace GarveVia
                 for (int i = 0; i < arrPanel.Count; i++)
                 {
                     MVCIControl control = (MVCIControl)arrPanel[i];
-                    MVCIControl control2 = (MVCIControl)arrPanel[i];
                     if (control.lblMVCIStatus.Text == lbNotAvailable)
                     {
                         control.Enabled = false;
@@ -3041,10 +3029,9 @@ namespace GarveVia
                         {
                             control.lblDefault.Text = "*";
                         }
-                        control2 = control; 
-                        String s = control.lblSerialNumber.Text.Replace("RENTADEX-", "");
-                        control2.lblSerialNumber.Text = control2.serialNumber = s;
-                        panel1.Controls.Add(control2);
+                        String s = control.lblSerialNumber.Text.Replace(Constants.strRENTADEX, "");
+                        control.lblSerialNumber.Text = control.serialNumber = s;
+                        panel1.Controls.Add(control);
                         // Counts unavailable controls. The count is compared with the panel's
                         // control count below and again in LoadMVCI's finally.
                         intNoAvlcount++;
@@ -3174,15 +3161,15 @@ namespace GarveVia
                             {
                                 if (ctrl.Name.Contains("VCI"))
                                 {
-                                    ((MVCIControl)(object)ctrl).lblDefault.Text = "";
+                                    ((MVCIControl)ctrl).lblDefault.Text = "";
                                 }
                             }
                             foreach (Control ctrl in panel1.Controls)
                             {
-                                if (ctrl.Name.Contains("VCI") && ((MVCIControl)(object)ctrl).BorderStyle == BorderStyle.Fixed3D)
+                                if (ctrl.Name.Contains("VCI") && ((MVCIControl)ctrl).BorderStyle == BorderStyle.Fixed3D)
                                 {
-                                    ((MVCIControl)(object)ctrl).lblDefault.Text = "*";
-                                    strVCISerailNo = ((MVCIControl)(object)ctrl).lblSerialNumber.Text;
+                                    ((MVCIControl)ctrl).lblDefault.Text = "*";
+                                    strVCISerailNo = ((MVCIControl)ctrl).lblSerialNumber.Text;
                                     btnDefault.Text = lbReleaseDefault;
                                     break;
                                 }
@@ -3196,7 +3183,7 @@ namespace GarveVia
                             {
                                 if (ctrl.Name.Contains("VCI"))
                                 {
-                                    if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text != lbConnected)
+                                    if (((MVCIControl)ctrl).lblMVCIStatus.Text != lbConnected)
                                     {
                                         ConnectMVCI(sender);
                                         break;
@@ -3218,9 +3205,9 @@ namespace GarveVia
                     {
                         foreach (Control ctrl in panel1.Controls)
                         {
-                            if (ctrl.Name.Contains("VCI") && ((MVCIControl)(object)ctrl).lblDefault.Text == "*")
+                            if (ctrl.Name.Contains("VCI") && ((MVCIControl)ctrl).lblDefault.Text == "*")
                             {
-                                ((MVCIControl)(object)ctrl).lblDefault.Text = "";
+                                ((MVCIControl)ctrl).lblDefault.Text = "";
                                 break;
                             }
                         }
@@ -3249,9 +3236,9 @@ namespace GarveVia
             {
                 if (ctrl.Name.Contains("VCI"))
                 {
-                    if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected || ((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbAvailable)
+                    if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected || ((MVCIControl)ctrl).lblMVCIStatus.Text == lbAvailable)
                     {
-                        if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected)
+                        if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected)
                         {
                             btnSelect.Text = lbDisconnect;
                         }
@@ -3299,9 +3286,9 @@ namespace GarveVia
                         {
                             if (ctrl.Name.Contains("VCI"))
                             {
-                                if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected || ((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbAvailable)
+                                if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected || ((MVCIControl)ctrl).lblMVCIStatus.Text == lbAvailable)
                                 {
-                                    if (((MVCIControl)(object)ctrl).lblMVCIStatus.Text == lbConnected)
+                                    if (((MVCIControl)ctrl).lblMVCIStatus.Text == lbConnected)
                                     {
                                         btnSelect.Text = lbDisconnect;
                                     }
