@@ -781,7 +781,7 @@ namespace GarveVia
                         strMVCIXML[iDeviceIndex] = System.Text.Encoding.ASCII.GetString(DataInBytes, 3, iReceived - 3);
                         // Endpoint text has the form address:port, so the part before the colon is
                         // the device address.
-                        strMVCIIP[iDeviceIndex] = remoteendpoint.ToString().Split(':')[0].ToString();
+                        strMVCIIP[iDeviceIndex] = remoteendpoint.ToString().Split(':')[0];
                         logDetails.WriteLogMsg("Device Info : " + strMVCIXML[iDeviceIndex].Trim().Replace("\0", "").ToString() + " Device IP : " + strMVCIIP[iDeviceIndex]);
                         iDeviceIndex++;
                     }
@@ -1572,7 +1572,6 @@ namespace GarveVia
                         foreach (ManagementObject n in mn)
                         {
                             string[] arrIpAddress = (string[])n["IPAddress"];
-                            string networkDesc = (string)n["Description"];
                             string[] arrSubnet = (string[])n["IPSubnet"];
                            
                                 strIP = arrIpAddress[0];
@@ -1930,13 +1929,12 @@ namespace GarveVia
         /// </summary>
         private String GetDefaultSelectedMVCISerialNo()
         {
-            String strDefIP = string.Empty;
+            String strDefSerialNo = string.Empty;
             try
             {
                 String infPath = GetInfPath();
                 if (System.IO.File.Exists(infPath))
                 {
-                    StringBuilder objStrBuilder = new StringBuilder();
                     string[] lines = System.IO.File.ReadAllLines(infPath);
                     foreach (string line in lines)
                     {
@@ -1947,18 +1945,18 @@ namespace GarveVia
                             string strtemp = strWhole[1];
                             // Only the part before the first colon is kept, so a value without a
                             // colon is returned whole.
-                            strDefIP = strtemp.Split(':')[0].ToString();
+                            strDefSerialNo = strtemp.Split(':')[0];
                         }
                     }
                 }
             }
             catch (Exception e)
             {
-                logDetails.WriteLogMsg(strDefIP);
+                logDetails.WriteLogMsg(strDefSerialNo);
                 logDetails.WriteErrorLog(e);
-                return strDefIP;
+                return strDefSerialNo;
             }
-            return strDefIP;
+            return strDefSerialNo;
         }
         #endregion GetDefaultSelectedMVCISerialNo()
 
@@ -1976,7 +1974,6 @@ namespace GarveVia
                 String infPath = GetInfPath();
                 if (System.IO.File.Exists(infPath))
                 {
-                    StringBuilder objStrBuilder = new StringBuilder();
                     string[] lines = System.IO.File.ReadAllLines(infPath);
                     foreach (string line in lines)
                     {
@@ -1985,7 +1982,7 @@ namespace GarveVia
                             char[] delimiter = { '=' };
                             string[] strWhole = line.Split(delimiter);
                             string strtemp = strWhole[1];
-                            strPreMVCISerail = strtemp.Split(':')[0].ToString();
+                            strPreMVCISerail = strtemp.Split(':')[0];
                         }
                     }
                 }
@@ -2010,7 +2007,6 @@ namespace GarveVia
                 String infPath = GetInfPath();
                 if (System.IO.File.Exists(infPath))
                 {
-                    StringBuilder objStrBuilder = new StringBuilder();
                     string[] lines = System.IO.File.ReadAllLines(infPath);
                     foreach (string line in lines)
                     {
@@ -2019,7 +2015,7 @@ namespace GarveVia
                             char[] delimiter = { '=' };
                             string[] strWhole = line.Split(delimiter);
                             string strtemp = strWhole[1];
-                            strDefIP = strtemp.Split(':')[0].ToString();
+                            strDefIP = strtemp.Split(':')[0];
                         }
                     }
                 }
@@ -2742,7 +2738,6 @@ namespace GarveVia
         {
             try
             {
-                string strRelStatus = string.Empty;
                 String strDefIP = GetDefaultVCIIP();
 
                 if ((strDefIP != null) && (strDefIP != "0.0.0.0") && (strDefIP != strDefaultIP))
@@ -2773,9 +2768,8 @@ namespace GarveVia
         {
             try
             {
-                HttpWebResponse psXERR = (HttpWebResponse)request.EndGetResponse(arReleaseMVCI);
-                webAsyncMVCIRelease = psXERR;
-                psXERR.Close();
+                webAsyncMVCIRelease = (HttpWebResponse)request.EndGetResponse(arReleaseMVCI);
+                webAsyncMVCIRelease.Close();
             }
             catch (Exception ex)
             {
@@ -3069,11 +3063,11 @@ namespace GarveVia
         /// starts an asynchronous release of the device still recorded, unless that is the device
         /// just captured (AsyncRelease checks), then writes the new address
         /// and serial and launches the dashboard. The order matters: AsyncRelease reads the old
-        /// address before WriteToInf replaces it. strTemp returns the capture status to
+        /// address before WriteToInf replaces it. strCaptureStatus returns the capture status to
         /// SetSelectionOnConnect, and Wrong MVCI refreshes the list and reports the device as
         /// taken.
         /// </summary>
-        public void DirectConnectMVCI(object sender, ref string strTemp)
+        public void DirectConnectMVCI(object sender, ref string strCaptureStatus)
         {
             
             logDetails.WriteLogMsg("Start to Connect (DirectConnectMVCI)");
@@ -3088,8 +3082,8 @@ namespace GarveVia
                     // address even if the capture fails.
                     strDefaultIP = SelectedMVCI.IPAddress;
                     logDetails.WriteLogMsg("IP addres going to Capture (DirectConnectMVCI) :" + strDefaultIP);
-                    strTemp = TempCaptureStatus(strDefaultIP);
-                    if (strTemp == "CAPTURED" || strTemp == "ALREADY_LOCKED")
+                    strCaptureStatus = TempCaptureStatus(strDefaultIP);
+                    if (strCaptureStatus == "CAPTURED" || strCaptureStatus == "ALREADY_LOCKED")
                     {
                         AsyncRelease();
                         WriteToInf(SelectedMVCI.IPAddress);
@@ -3097,10 +3091,10 @@ namespace GarveVia
                         btnSelect.Text = lbDisconnect;
                         // GetRegPath ends with a separator, so the executable name is appended
                         // directly.
-                        Process process = Process.Start(strPath + "PelnoRioDashboard.exe");
+                        Process.Start(strPath + "PelnoRioDashboard.exe");
                         logDetails.WriteLogMsg("Successful to connect" + SelectedMVCI.SerialNumber);
                     }
-                    else if (strTemp.Contains("Wrong MVCI"))
+                    else if (strCaptureStatus.Contains("Wrong MVCI"))
                     {
                         logDetails.WriteLogMsg("Already captured by another user (DirectConnectMVCI())");
                         bIsRefreshed = true;
@@ -3110,7 +3104,7 @@ namespace GarveVia
                     }
                     else
                     {
-                        logDetails.WriteLogMsg("(DirectConnectMVCI)  Sataus is not Captured/Locked : " + strTemp);
+                        logDetails.WriteLogMsg("(DirectConnectMVCI)  Sataus is not Captured/Locked : " + strCaptureStatus);
                     }
                 }
             }
