@@ -17,10 +17,6 @@ namespace ZaldeNix
     /// </summary>
     public class CGIScripts
     {
-        #region Private Attribute Declaration
-        private string inputparamter = string.Empty;
-        #endregion
-
         /// <summary>
         /// This is the Webrequest Post method
         /// </summary>
@@ -50,8 +46,6 @@ namespace ZaldeNix
             dataStream.Close();
             // Get the response.
             WebResponse response = request.GetResponse();
-            // Read the status.
-            string stsdescription = ((HttpWebResponse)response).StatusDescription;
             // Get the stream containing content returned by the server.
             dataStream = response.GetResponseStream();
             // Open the stream using a StreamReader for easy access.

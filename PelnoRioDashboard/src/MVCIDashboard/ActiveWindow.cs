@@ -62,32 +62,31 @@ namespace MVCIDashboard
                 // owner.
                 ObjectQuery query = new ObjectQuery("select * from Win32_Process where Name=\"" + processName + ".exe\" and ProcessID=" + processInfo.Id);
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(query);
-                ManagementObjectCollection pro = searcher.Get();
-                foreach (ManagementObject process in pro)
+                ManagementObjectCollection processes = searcher.Get();
+                foreach (ManagementObject process in processes)
                 {
-                    string[] o = new string[2];
-                    // GetOwner fills the array with the user name and the domain; only o[0], the
+                    string[] owner = new string[2];
+                    // GetOwner fills the array with the user name and the domain; only owner[0], the
                     // user name, is kept.
-                    process.InvokeMethod("GetOwner", (object[])o);
-                    name = o[0];
+                    process.InvokeMethod("GetOwner", (object[])owner);
+                    name = owner[0];
                 }
 
                 query = new ObjectQuery("select * from Win32_Process where Name=\"" + processName + ".exe\" and ProcessID<>" + processInfo.Id);
                 searcher = new ManagementObjectSearcher(query);
-                pro = searcher.Get();
-                foreach (ManagementObject process in pro)
+                processes = searcher.Get();
+                foreach (ManagementObject process in processes)
                 {
-                    string[] o = new string[2];
-                    process.InvokeMethod("GetOwner", (object[])o);
+                    string[] owner = new string[2];
+                    process.InvokeMethod("GetOwner", (object[])owner);
                     // Compares user names only, not domains, and only when sameUser is true.
-                    if (sameUser && !name.Equals(o[0]))
+                    if (sameUser && !name.Equals(owner[0]))
                     {
                         continue;
                     }
                     // WMI gives ProcessID as uint, which widens to the long return type without
                     // loss.
-                    uint processid = (uint)process["ProcessID"];
-                    return processid;
+                    return (uint)process["ProcessID"];
                 }
             }
             catch (Exception)

@@ -17,10 +17,10 @@ namespace ZaldeNix
         [STAThread]
         static void Main()
         {
-            long lProcHndl = Activewindow.GetSameNameProcess(true);
-            if (lProcHndl != 0)
+            long lProcessId = Activewindow.GetSameNameProcess(true);
+            if (lProcessId != 0)
             {
-                Activewindow.ActivateProcessMainWindow(lProcHndl);
+                Activewindow.ActivateProcessMainWindow(lProcessId);
                 return;
             }
 

@@ -54,16 +54,16 @@ namespace ZaldeNix
                 /* To write into Log file */
                 if (objStreamWriter != null)
                 {
-                    objStreamWriter.WriteLine("Source        : " + objException.Source.ToString().Trim());
+                    objStreamWriter.WriteLine("Source        : " + objException.Source.Trim());
                     // TargetSite and StackTrace are null for an exception that was never thrown,
                     // and the resulting exception ends the write in the catch, closing the file.
-                    objStreamWriter.WriteLine("Method        : " + objException.TargetSite.Name.ToString());
-                    objStreamWriter.WriteLine("Log Message   : " + objException.Message.ToString().Trim());
-                    objStreamWriter.WriteLine("Stack Trace   : " + objException.StackTrace.ToString().Trim());
+                    objStreamWriter.WriteLine("Method        : " + objException.TargetSite.Name);
+                    objStreamWriter.WriteLine("Log Message   : " + objException.Message.Trim());
+                    objStreamWriter.WriteLine("Stack Trace   : " + objException.StackTrace.Trim());
                     objStreamWriter.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -84,7 +84,7 @@ namespace ZaldeNix
                     objStreamWriter.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }

@@ -82,7 +82,7 @@ namespace ZaldeNix
 
         public string GetProfile { get; set; }
 
-        public string intPreviousIPaddress { get; set; }
+        public string PreviousIPaddress { get; set; }
 
         public string NetworkKey { get; set; }
 
