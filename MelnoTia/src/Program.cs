@@ -12,8 +12,8 @@ namespace MelnoTia
         private static extern void SystemParametersInfo(uint uiAction, uint uiParam, ref int pvParam, uint fWinIni);
         private static void GetAltKeyFixed()
         {
-            int intB = 1;
-            SystemParametersInfo(SPI_SETKEYBOARDCUES, 0, ref intB, 0);
+            int intKeyboardCues = 1;
+            SystemParametersInfo(SPI_SETKEYBOARDCUES, 0, ref intKeyboardCues, 0);
         }
         /// <summary>
         /// The main entry point for the application.

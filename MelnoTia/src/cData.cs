@@ -329,7 +329,6 @@ namespace MelnoTia
         public string strSettingPath;
         public string strRTCFile;
         public string strLanguageID;
-        public string mystr;
         private string strLogFilePathName;
         private bool bLogFileAvailable = false;
         private bool bGetStringFromDB = false;
@@ -453,9 +452,9 @@ namespace MelnoTia
                 strLogFilePathName = strPath;
                 bLogFileAvailable = true;
             }
-            catch (Exception strerror)
+            catch (Exception ex)
             {
-                MessageBox.Show(strErrLogFile + "\n\r" + strerror.Message, strAppCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strErrLogFile + "\n\r" + ex.Message, strAppCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 bLogFileAvailable = false;
             }
         }
@@ -470,10 +469,10 @@ namespace MelnoTia
                 LogWriter = new StreamWriter(strLogFilePathName, true);
                 if (LogWriter != null)
                 {
-                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Source  : " + objException.Source.ToString().Trim());
-                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Method  : " + objException.TargetSite.Name.ToString());
-                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Log Message : " + objException.Message.ToString().Trim());
-                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Stack Trace : " + objException.StackTrace.ToString().Trim());
+                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Source  : " + objException.Source.Trim());
+                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Method  : " + objException.TargetSite.Name);
+                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Log Message : " + objException.Message.Trim());
+                    LogWriter.WriteLine(System.DateTime.Now.ToLocalTime().ToString("HH:mm:ss") + "  Stack Trace : " + objException.StackTrace.Trim());
                     LogWriter.Close();
                 }
 
@@ -507,41 +506,41 @@ namespace MelnoTia
 
         public string GetCurrentCulture()
         {
-            int culint = System.Globalization.CultureInfo.CurrentCulture.LCID;
-            uint low, high;
+            int lcid = System.Globalization.CultureInfo.CurrentCulture.LCID;
+            uint langId, primaryLangId;
 
-            string lcd = "";
-            low = (uint)(culint & 65535);
-            high = (uint)(culint & 255);
+            string strLanguage = "";
+            langId = (uint)(lcid & 65535);
+            primaryLangId = (uint)(lcid & 255);
 
-            if (high == 0x09)
-                lcd = "American_English";
-            else if (high == 0x04)
+            if (primaryLangId == 0x09)
+                strLanguage = "American_English";
+            else if (primaryLangId == 0x04)
             {
-                if (low == 2052)
-                    lcd = "Chinese";
+                if (langId == 2052)
+                    strLanguage = "Chinese";
                 else
-                    lcd = "Chinese_Traditional";
+                    strLanguage = "Chinese_Traditional";
             }
-            else if (low == 1032)
-                lcd = "Greek";
-            else if (high == 0x07)
-                lcd = "German";
-            else if (high == 0x0A)
-                lcd = "Spanish";
-            else if (high == 0x10)
-                lcd = "Italian";
-            else if (high == 0x13)
-                lcd = "Dutch";
-            else if (high == 0x16)
-                lcd = "Portuguese";
-            else if (high == 0x0C)
-                lcd = "French";
+            else if (langId == 1032)
+                strLanguage = "Greek";
+            else if (primaryLangId == 0x07)
+                strLanguage = "German";
+            else if (primaryLangId == 0x0A)
+                strLanguage = "Spanish";
+            else if (primaryLangId == 0x10)
+                strLanguage = "Italian";
+            else if (primaryLangId == 0x13)
+                strLanguage = "Dutch";
+            else if (primaryLangId == 0x16)
+                strLanguage = "Portuguese";
+            else if (primaryLangId == 0x0C)
+                strLanguage = "French";
             else
-                lcd = "American_English";
+                strLanguage = "American_English";
 
-            WriteErrorLog("Select Lang: " + lcd);
-            return lcd;
+            WriteErrorLog("Select Lang: " + strLanguage);
+            return strLanguage;
         }
 
         public void GetstringsFromDB()
@@ -551,7 +550,6 @@ namespace MelnoTia
                 WriteErrorLog("String DB file not exist:" + strInstallPath + cData.strStringDBFile);
                 return;
             }
-            DataTable dtNormalTable = new DataTable();
             string strSQL = "SELECT MessageID,ErrorCode,[" + strLanguageID + "],American_English AS AmericanEnglish FROM APP_MESSAGE_DETAILS";
             string connString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strInstallPath + strStringDBFile + ";User Id=admin;Password=;";
 
