@@ -131,11 +131,6 @@ namespace RaldeNor
                                     }
                                 }
 
-                                //To read the cable from the MVCI
-                                int index2 = strResponse.IndexOf("<wireless_card_type>");
-                                int index3 = strResponse.IndexOf("</wireless_card_type>");
-                                int count1 = index3 - index2;
-
                                 sr.Close();
                                 PelnoRio_Logic_Layer.PelnoRio_ErrorLog.WriteLogMsg("Reading the color from the connected VCI is successful.Read " + strColor);
                             }
@@ -784,7 +779,7 @@ namespace RaldeNor
 
                             foreach (Control control in grpNewSettings_AdvInfra_Gbl.Controls)
                             {
-                                if (control.Name.Remove(0, 3).Split('_')[0].ToString() != "ExistingProfiles")
+                                if (control.Name.Remove(0, 3).Split('_')[0] != "ExistingProfiles")
                                 {
                                     if (control.Enabled == true)
                                     {
@@ -801,7 +796,7 @@ namespace RaldeNor
 
                             foreach (Control control in grpNewSettings_AdvAdhoc_Gbl.Controls)
                             {
-                                if (control.Name.Remove(0, 3).Split('_')[0].ToString() != "ExistingProfiles" && control.Name.Remove(0, 3).Split('_')[0].ToString() != "Channel")
+                                if (control.Name.Remove(0, 3).Split('_')[0] != "ExistingProfiles" && control.Name.Remove(0, 3).Split('_')[0] != "Channel")
                                 {
                                     if (control.Enabled == true)
                                     {
@@ -826,7 +821,7 @@ namespace RaldeNor
                             {
                                 foreach (Control control in grpNewSettings_AdvInfra_Gbl.Controls)
                                 {
-                                    if (control.Name.Remove(0, 3).Split('_')[0].ToString() != "ExistingProfiles")
+                                    if (control.Name.Remove(0, 3).Split('_')[0] != "ExistingProfiles")
                                     {
                                         if (control.Enabled == true)
                                         {
@@ -847,7 +842,7 @@ namespace RaldeNor
 
                             foreach (Control control in grpNewSettings_AdvAdhoc_Gbl.Controls)
                             {
-                                if (control.Name.Remove(0, 3).Split('_')[0].ToString() != "ExistingProfiles")
+                                if (control.Name.Remove(0, 3).Split('_')[0] != "ExistingProfiles")
                                 {
                                     if (control.Enabled == true)
                                     {
@@ -938,7 +933,7 @@ namespace RaldeNor
             try
 	{
                 int selectIndex = 0;
-                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedInfra.Text.ToString(), "Infrastructure");
+                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedInfra.Text, "Infrastructure");
                 txtNetworkName_AdvancedInfra.Text = PelnoRio_Data_Process.SSID;
 
                 if (PelnoRio_Data_Process.NetworkAuth != null  && PelnoRio_Data_Process.NetworkAuth != string.Empty)
@@ -982,7 +977,7 @@ namespace RaldeNor
             try
               {
                  int selectIndex = 0;
-                 PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedAdhoc.Text.ToString(), "Adhoc");
+                 PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedAdhoc.Text, "Adhoc");
                  txtNetworkNameA_AdvancedAdhoc.Text = PelnoRio_Data_Process.SSID;
 
                  if (PelnoRio_Data_Process.NetworkAuth != null  && PelnoRio_Data_Process.NetworkAuth != string.Empty)

@@ -19,10 +19,10 @@ namespace RaldeNor
         {
             try
             {
-                long lProcHndl = PelnoRio_Activewindow.GetSameNameProcess(true);
-                if (lProcHndl != 0)
+                long lProcessId = PelnoRio_Activewindow.GetSameNameProcess(true);
+                if (lProcessId != 0)
                 {
-                    PelnoRio_Activewindow.ActivateProcessMainWindow(lProcHndl);
+                    PelnoRio_Activewindow.ActivateProcessMainWindow(lProcessId);
                     return;
                 }
 
@@ -78,7 +78,7 @@ namespace RaldeNor
                                           "\\\\" + "ZenmevexAmvciWiFiSetupWizard.log");
             }
 
-            PelnoRio_ErrorLog.WriteLogMsg("Release Version  :" + Application.ProductVersion.ToString());
+            PelnoRio_ErrorLog.WriteLogMsg("Release Version  :" + Application.ProductVersion);
             PelnoRio_Data_Process.CurrentOSVersion = PelnoRio_Common.GetOSVersion();
             PelnoRio_ErrorLog.WriteLogMsg("OS  :" + PelnoRio_Data_Process.CurrentOSVersion);
             PelnoRio_Data_Process.Destination = PelnoRio_Common.ReadDestination();

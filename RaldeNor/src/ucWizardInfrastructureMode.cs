@@ -125,7 +125,7 @@ namespace RaldeNor
 
                 foreach (Control c in grpNewSettings.Controls)
                 {
-                    if (c.Name.Remove(0, 3).Split('_')[0].ToString() != "ExistingProfiles")
+                    if (c.Name.Remove(0, 3).Split('_')[0] != "ExistingProfiles")
                     {
                         c.Enabled = true;
                         if (c.GetType() == typeof(TextBox))
@@ -134,13 +134,13 @@ namespace RaldeNor
                         }
                         else if (c.GetType() == typeof(ComboBox))
                         {
-                            if (c.Name.Remove(0, 3).Split('_')[0].ToString() == "NetworkAuthentication")
+                            if (c.Name.Remove(0, 3).Split('_')[0] == "NetworkAuthentication")
                             {
 
                                 int index = ((ComboBox)c).FindStringExact("NONE");
                                 ((ComboBox)c).SelectedIndex = index;
                             }
-                            else if (c.Name.Remove(0, 3).Split('_')[0].ToString() == "DataEncryption")
+                            else if (c.Name.Remove(0, 3).Split('_')[0] == "DataEncryption")
                             {
                                 int index = ((ComboBox)c).FindStringExact("NONE");
                                 ((ComboBox)c).SelectedIndex = index;
@@ -461,7 +461,7 @@ namespace RaldeNor
             {
                 int index = 0;
                 //get parameter from list and assign to controls
-                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_WizardInfra.Text.ToString(), "Infrastructure");
+                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_WizardInfra.Text, "Infrastructure");
                 if (PelnoRio_Data_Process.IsIPAutoConfigured.ToUpper() == "YES")
                 {
                     rboAutoIP_WizardInfra.Checked = true;

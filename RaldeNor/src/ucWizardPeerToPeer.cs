@@ -188,7 +188,7 @@ namespace RaldeNor
             {
                 foreach (Control cntrl in grpNewSettings.Controls)
                 {
-                    if (cntrl.Name.Remove(0, 3).Split('_')[0].ToString() == "ExistingProfiles")
+                    if (cntrl.Name.Remove(0, 3).Split('_')[0] == "ExistingProfiles")
                         continue;
 
                     cntrl.Enabled = true;
@@ -197,12 +197,12 @@ namespace RaldeNor
                         cntrl.Text = string.Empty;
                     else if (cntrl.GetType() == typeof(ComboBox))
                     {
-                        if (cntrl.Name.Remove(0, 3).Split('_')[0].ToString() == "NetworkAuthentication")
+                        if (cntrl.Name.Remove(0, 3).Split('_')[0] == "NetworkAuthentication")
                         {
                             int nIndex = ((ComboBox)cntrl).FindString("NONE");
                             ((ComboBox)cntrl).SelectedIndex = nIndex;
                         }
-                        else if (cntrl.Name.Remove(0, 3).Split('_')[0].ToString() == "DataEncryption")
+                        else if (cntrl.Name.Remove(0, 3).Split('_')[0] == "DataEncryption")
                         {
                             int nIndex = ((ComboBox)cntrl).FindString("NONE");
                             ((ComboBox)cntrl).SelectedIndex = nIndex;
@@ -243,8 +243,7 @@ namespace RaldeNor
                                       };
                 if (PelnoRio_ResponseDetails.AdhocSSID.Contains("SPX_"))
                 {
-                    string ssiD_Copy = PelnoRio_ResponseDetails.AdhocSSID.Replace("SPX_", "");
-                    txtNetworkName_WizardAdhoc.Text = ssiD_Copy;
+                    txtNetworkName_WizardAdhoc.Text = PelnoRio_ResponseDetails.AdhocSSID.Replace("SPX_", "");
                 }
                 else
                     txtNetworkName_WizardAdhoc.Text = PelnoRio_ResponseDetails.AdhocSSID;
@@ -443,7 +442,7 @@ namespace RaldeNor
             try
             {
                 int nIndex = 0;
-                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_WizardAdhoc.Text.ToString(), "Adhoc");
+                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_WizardAdhoc.Text, "Adhoc");
 
                 if (PelnoRio_Data_Process.DataEncryption == "Disabled")
                 {

@@ -454,7 +454,7 @@ namespace RaldeNor
                 foreach (Control ctrl in grpNewSettings_AdvInfra_Gbl.Controls)
                 {
                     string[] headingSplit = ctrl.Name.Remove(0, 3).Split('_');
-                    if (headingSplit[0].ToString() == "ExistingProfiles")
+                    if (headingSplit[0] == "ExistingProfiles")
                     {
                         // Do nothing
                     }
@@ -470,13 +470,13 @@ namespace RaldeNor
                     }
                     else if (ctrl.GetType() == typeof(ComboBox))
                     {
-                        if (ctrl.Name.Remove(0,3).Split('_')[0].ToString() == "NetworkAuthentication")
+                        if (ctrl.Name.Remove(0,3).Split('_')[0] == "NetworkAuthentication")
                         {
                             // Auto select "NONE"
                             int index = ((ComboBox)ctrl).FindString("NONE");
                             ((ComboBox)ctrl).SelectedIndex = index;                            
                         }
-                        else if (ctrl.Name.Remove(0,3).Split('_')[0].ToString() == "DataEncryption")
+                        else if (ctrl.Name.Remove(0,3).Split('_')[0] == "DataEncryption")
                         {
                             // Auto select "NONE"
                             int index1 = ((ComboBox)ctrl).FindString("NONE");
@@ -642,7 +642,7 @@ namespace RaldeNor
                 foreach (Control ctrl in grpNewSettings_AdvAdhoc_Gbl.Controls)
                 {
                     string[] headingSplit = ctrl.Name.Remove(0, 3).Split('_');
-                    if (headingSplit[0].ToString() == "ExistingProfiles")
+                    if (headingSplit[0] == "ExistingProfiles")
                     {
                         // Do nothing
                     }
@@ -658,13 +658,13 @@ namespace RaldeNor
                         }
                         else if (ctrl.GetType() == typeof(ComboBox))
                         {
-                            if (ctrl.Name.Remove(0, 3).Split('_')[0].ToString() == "NetworkAuthenticationA")
+                            if (ctrl.Name.Remove(0, 3).Split('_')[0] == "NetworkAuthenticationA")
                             {
                                 // Auto select "NONE"
                                 int index = ((ComboBox)ctrl).FindString("NONE");
                                 ((ComboBox)ctrl).SelectedIndex = index;
                             }
-                            else if (ctrl.Name.Remove(0, 3).Split('_')[0].ToString() == "DataEncryptionA")
+                            else if (ctrl.Name.Remove(0, 3).Split('_')[0] == "DataEncryptionA")
                             {
                                 // Auto select "NONE"
                                 int index1 = ((ComboBox)ctrl).FindString("NONE");
@@ -686,11 +686,10 @@ namespace RaldeNor
             {               
                 rboCurrentProfile_AdvanceAdhoc.Checked = true;
                 cmbExistingProfiles_AdvancedAdhoc.SelectedIndex = -1;
-                string[] chfre = new string[] {"2412", "2417", "2422", "2427", "2432", "2437", "2442", "2447", "2452", "2457", "2462"};
+                string[] arrChannelFrequency = new string[] {"2412", "2417", "2422", "2427", "2432", "2437", "2442", "2447", "2452", "2457", "2462"};
                 if (PelnoRio_ResponseDetails.AdhocSSID.Contains("RENTADEX_"))
                 {
-                    string spxremove = PelnoRio_ResponseDetails.AdhocSSID.Replace("RENTADEX_", "");
-                    txtNetworkNameA_AdvancedAdhoc.Text = spxremove;
+                    txtNetworkNameA_AdvancedAdhoc.Text = PelnoRio_ResponseDetails.AdhocSSID.Replace("RENTADEX_", "");
                 }
                 else
                     txtNetworkNameA_AdvancedAdhoc.Text = PelnoRio_ResponseDetails.AdhocSSID;
@@ -709,12 +708,12 @@ namespace RaldeNor
                 else
                     txtNetworkKeyA_AdvancedAdhoc.Text = "";
 
-                for (int listCnt = 0; listCnt < chfre.Length; listCnt++)
+                for (int listCnt = 0; listCnt < arrChannelFrequency.Length; listCnt++)
                 {
                     if (PelnoRio_ResponseDetails.AdhocChannelFrequency != string.Empty ||
                         PelnoRio_ResponseDetails.AdhocChannelFrequency.Length != 0)
                     {
-                        if (PelnoRio_ResponseDetails.AdhocChannelFrequency == chfre[listCnt])
+                        if (PelnoRio_ResponseDetails.AdhocChannelFrequency == arrChannelFrequency[listCnt])
                         {
                             PelnoRio_ResponseDetails.AdhocChannelFrequency = (listCnt + 1).ToString();
                         }
@@ -984,7 +983,7 @@ namespace RaldeNor
             try
             {
                 int index = 0;
-                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedInfra.Text.ToString(), "Infrastructure");
+                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedInfra.Text, "Infrastructure");
 
                 if (PelnoRio_Data_Process.IsIPAutoConfigured.ToUpper() == "YES")
                 {
@@ -1044,7 +1043,7 @@ namespace RaldeNor
             try
             {
                 int index = 0;
-                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedAdhoc.Text.ToString(), "Adhoc");
+                PelnoRio_Common.SetExsistingProfilesData(cmbExistingProfiles_AdvancedAdhoc.Text, "Adhoc");
                 txtNetworkNameA_AdvancedAdhoc.Text = PelnoRio_Data_Process.SSID;
                 if (PelnoRio_Data_Process.NetworkAuth != null &&
                         PelnoRio_Data_Process.NetworkAuth != string.Empty)

@@ -50,7 +50,7 @@ namespace RaldeNor
             ucPCConnection.Dock = DockStyle.Fill;
             pnlContent.Controls.Add(ucPCConnection);
 
-            WizardIndex = (int)0;    //For setting PC Connect as first step in wizard
+            WizardIndex = 0;    //For setting PC Connect as first step in wizard
             // Get the text from resource file and assign to Main form title
             SetHeaderDescription("lblWizardMainHeader_ConnectPC", "lblWizardMainDescription_ConnectPC");
 
@@ -167,7 +167,7 @@ namespace RaldeNor
                                 wizInfra.ParentForm = this;
                                 LoadUserControl(wizInfra);
                                 LoadButtonControls(wizInfra);
-                                PelnoRio_Data_Process.CurrentScreenID = Convert.ToInt32(PelnoRio_Constants.MVCI_SCREEN_ID.WizardInfra);
+                                PelnoRio_Data_Process.CurrentScreenID = (int)PelnoRio_Constants.MVCI_SCREEN_ID.WizardInfra;
                                 // Get the text from resources file and assign it
                                 SetHeaderDescription("lblWizardMainHeader_WizardInfra", "lblWizardMainDescription_WizardInfra");
                             }
@@ -178,7 +178,7 @@ namespace RaldeNor
                                 wizdAdhoc.ParentForm = this;
                                 LoadUserControl(wizdAdhoc);
                                 LoadButtonControls(wizdAdhoc);
-                                PelnoRio_Data_Process.CurrentScreenID = Convert.ToInt32(PelnoRio_Constants.MVCI_SCREEN_ID.SubWizardAdhoc);
+                                PelnoRio_Data_Process.CurrentScreenID = (int)PelnoRio_Constants.MVCI_SCREEN_ID.SubWizardAdhoc;
                                 // Get the text from resources file and assign it
                                 SetHeaderDescription("lblWizardMainHeader_WizardAdhoc", "lblWizardMainDescription_WizardAdhoc");
                             }
@@ -202,7 +202,7 @@ namespace RaldeNor
                                PelnoRio_ErrorLog.WriteLogMsg("Write Settings is Clicked");
                                if (WizardIndex == 1)
                                {
-                                   PelnoRio_Data_Process.CurrentScreenID = Convert.ToInt32(PelnoRio_Constants.MVCI_SCREEN_ID.WizardInfra);
+                                   PelnoRio_Data_Process.CurrentScreenID = (int)PelnoRio_Constants.MVCI_SCREEN_ID.WizardInfra;
                                    
 
                                    if (PelnoRio_Common.GetProfileDetails(wizInfra))
@@ -231,7 +231,7 @@ namespace RaldeNor
                                }
                                else if (WizardIndex == 2)
                                {
-                                   PelnoRio_Data_Process.CurrentScreenID = Convert.ToInt32(PelnoRio_Constants.MVCI_SCREEN_ID.SubWizardAdhoc);
+                                   PelnoRio_Data_Process.CurrentScreenID = (int)PelnoRio_Constants.MVCI_SCREEN_ID.SubWizardAdhoc;
                                    if (PelnoRio_Common.GetProfileDetails(wizdAdhoc))
                                    {
                                        MVCI_EventArgs eventReset = new MVCI_EventArgs(PelnoRio_Constants.MVCI_Request_ID.WIZARD_ADHOC, PelnoRio_Constants.State.Open);
@@ -320,7 +320,7 @@ namespace RaldeNor
                                     {
                                         if (control.GetType() == typeof(RadioButton))
                                         {
-                                            if (((RadioButton)control).Name.Equals("rboCurrentProfile") && ((RadioButton)control).Checked == true)
+                                            if (control.Name.Equals("rboCurrentProfile") && ((RadioButton)control).Checked == true)
                                             {
                                                 if (!PelnoRio_Device_Comm.GetResponsefromMVCI("SET_WIRELESS_DEFAULT_ID", "CURRENT_MVCI_MODE"))
                                                 {
@@ -445,7 +445,7 @@ namespace RaldeNor
                             {
                                 if (strRadioBtnName.Equals("rboCurrentProfile"))
                                 {
-                                    if (((RadioButton)control).Name.Equals(strRadioBtnName) && ((RadioButton)control).Checked == true)
+                                    if (control.Name.Equals(strRadioBtnName) && ((RadioButton)control).Checked == true)
                                     {
                                         ChangeButtonFinishStatus(true);
                                     }
@@ -456,7 +456,7 @@ namespace RaldeNor
                                 }
                                 else
                                 {
-                                    if (((RadioButton)control).Name.Equals(strRadioBtnName) && ((RadioButton)control).Checked == true)
+                                    if (control.Name.Equals(strRadioBtnName) && ((RadioButton)control).Checked == true)
                                     {
                                         ConfigContinueOrWriteMVCIButton(true);
                                         break;
@@ -728,9 +728,9 @@ namespace RaldeNor
                                     else
                                     {
                                         control.Name = "btnWriteSettingsToMVCI";
-                                        string btnWrite_WriteSettingsMVCI = PelnoRio_Data_Process.GetIndividualString("btnWriteSettingMVCI");
-                                        if (btnWrite_WriteSettingsMVCI != string.Empty)
-                                            control.Text = btnWrite_WriteSettingsMVCI;
+                                        string strWriteSettingsMVCI = PelnoRio_Data_Process.GetIndividualString("btnWriteSettingMVCI");
+                                        if (strWriteSettingsMVCI != string.Empty)
+                                            control.Text = strWriteSettingsMVCI;
                                         else
                                             control.Text = "Write settings to VCI";
                                     }

@@ -93,7 +93,7 @@ namespace RaldeNor
                                 else
                                 {
                                     EnableConnectButton();
-                                    frmError objerror = new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
+                                    new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
                                     ParentForm.Hide();
                                 }
                             }
@@ -101,7 +101,7 @@ namespace RaldeNor
                             {
                                 this.Cursor = Cursors.Default;
                                 EnableConnectButton();
-                                frmError objerror = new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
+                                new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
                                 ParentForm.Hide();
                             }
                         }
@@ -109,7 +109,7 @@ namespace RaldeNor
                         {
                             this.Cursor = Cursors.Default;
                             EnableConnectButton();
-                            frmError objerror = new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
+                            new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
                             ParentForm.Hide();
                         }
                     }
@@ -131,7 +131,7 @@ namespace RaldeNor
                         MVCI_Error.ErrorDescription = "Connection failed.\nTips:\n\nEnsure the following:\n1. Check whether the latest VCI driver are installed.\n2. Check all communication cables.\n3. Check proxy or firewall settings. ";
                     }
                     EnableConnectButton();
-                    frmError objerror = new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
+                    new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
                     ParentForm.Hide();
                 }
             }
@@ -150,7 +150,7 @@ namespace RaldeNor
                     MVCI_Error.ErrorDescription = "Error occurred in VCI. Failed to read Profiles from VCI. ";
                 }
 
-                frmError objerror = new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
+                new frmError(MVCI_Error.Error, MVCI_Error.ErrorDescription, ParentForm.Name, MVCI_Error.ErrorCode);
                 ParentForm.Hide();
                 PelnoRio_ErrorLog.WriteLogMsg("Error occurred in ucWizardPCConnection - tmrInit_Tick at " + DateTime.Now + ", Exception : " + ex.Message);
 
@@ -211,11 +211,11 @@ namespace RaldeNor
         {
             try
             {
-                foreach (Control frmpntrl in ParentForm.Controls)
+                foreach (Control parentControl in ParentForm.Controls)
                 {
-                    if (frmpntrl.Name == "pnlfooter")
+                    if (parentControl.Name == "pnlfooter")
                     {
-                        foreach (Control ctrl in frmpntrl.Controls)
+                        foreach (Control ctrl in parentControl.Controls)
                         {
                             if (ctrl.Name == "ucButtons")
                             {
@@ -261,11 +261,11 @@ namespace RaldeNor
             {
                 picWaiting.Visible = false;
                 lblConnectionMessage_Connecting.Text = "";
-                foreach (Control frmpntrl in ParentForm.Controls)
+                foreach (Control parentControl in ParentForm.Controls)
                 {
-                    if (frmpntrl.Name == "pnlfooter")
+                    if (parentControl.Name == "pnlfooter")
                     {
-                        foreach (Control ctrl in frmpntrl.Controls)
+                        foreach (Control ctrl in parentControl.Controls)
                         {
                             if (ctrl.Name == "ucButtons")
                             {

@@ -34,7 +34,7 @@ namespace RaldeNor
 
             foreach (Control c in this.Controls)
             {
-                CollectControlID((Control)c, ref controlArray);
+                CollectControlID(c, ref controlArray);
             }
 
             PelnoRio_Data_Process.Getstrings(ref controlArray);
@@ -58,7 +58,7 @@ namespace RaldeNor
 
                 foreach (Control c in Control.Controls)
                 {
-                    CollectControlID((Control)c, ref controlArray);
+                    CollectControlID(c, ref controlArray);
                 }
 
             }
